@@ -1,0 +1,2 @@
+public delegate void CallbackFunction(int index);
+public delegate void CallbackFunctionModuleSelector(string text);
