@@ -6,7 +6,7 @@
  */
 using System;
 
-public class DT
+public class DT : FENLAVIA
 {
     /// <summary>
     /// DT_RegistryFunctions returns these same two values, 0 for success and 1 for failure.
@@ -41,7 +41,7 @@ public class DT
     public class Mail : DT_MailUtils { }
     public class File : DT_FileUtils { }
     public class Time : DT_TimeUtils { }
-    public class EP : DeLib.DeLibNETEmbeddedParameter { }
+    public class EP : DeLibNETEmbeddedParameter { }
     public class LocKeys : proj_LocationKeys { }
     public class ENC : DT_EncryptionUtils { }
 

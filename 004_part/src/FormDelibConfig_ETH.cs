@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
+using DeLib;
 
 public class FormDelibConfig_ETH : FormDelibConfig
 {

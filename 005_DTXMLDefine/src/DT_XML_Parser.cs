@@ -1,7 +1,4 @@
-using BRM_Control.BLOBControl;
 using DeLib;
-using Library_Buehnen;
-using Library_Buehnen.DT_Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -10,8 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Library_Buehnen.ModulPool;
-using dt_module_config.Elements;
 
 public class DT_XML_Parser
 {

@@ -3,11 +3,11 @@
 /// absolute device file paths, parameter key names, default values, message queue paths, and
 /// service IDs and names. It also holds user manager status codes and rights strings. The class has
 /// no logic; every value is used as-is, so editing a string changes which file, command or
-/// parameter it addresses. RalbeNixNETCommunicationParameter below adds the numeric codes and block
+/// parameter it addresses. DeLibNETCommunicationParameter below adds the numeric codes and block
 /// sizes of the device filesystem directories. Several groups reuse the same small numbers, so a
 /// value means something only within its own group.
 /// </summary>
-public class RalbeNixNETEmbeddedParameter
+public class DeLibNETEmbeddedParameter
 {
     //special actualize command lines
     public const string ACTUALIZE_ETH0_AND_AUTOSTARTUP_WITH_DEFAULT = "/evnolio/bin/ip_address_set_to_default > /evnolio_logs/output_from_ip_address_set_from_parameter_io";
@@ -361,7 +361,7 @@ public class RalbeNixNETEmbeddedParameter
 /// Numeric codes for the device filesystem: directory types, data block sizes, attribute flags,
 /// commands and open flags.
 /// </summary>
-public class RalbeNixNETCommunicationParameter
+public class DeLibNETCommunicationParameter
 {
     /* Type definitions of the available directories. */
     public const uint DT_EE_FILESYSTEM_DIR_TYPE_EMPTY                  = 0x00FF;

@@ -719,4 +719,6 @@ public class FENLAVIA
     public const string EVNOLIO_START_ARG_PROD = "DED7610LK";
     public const string EVNOLIO_START_ARG_INTERN = "DED1593IT";
     public static bool evnolio_intern = false;
+    public static bool is_EVNOLIOInternTest = false;
+    public static bool is_EVNOLIOProduction = false;
 }

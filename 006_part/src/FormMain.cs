@@ -7,7 +7,8 @@ using System.Windows.Forms;
 using System.Threading;
 
 using DeLib;
-using DT;
+using Banner = DT.Banner;
+using Module = DT.Module;
 
 public class FormMain : Form
 {
@@ -779,6 +780,12 @@ public class FormMain : Form
             else
             {
                 if (DELIB_UTILITIES.IsError()) return;
+
+                if ((data_in[0] != 0x11) || (data_in[1] != 0x47) || (data_in[2] != 0x45) || (data_in[3] != 0x03))
+                {
+                    MessageBox.Show(MSG_ERROR_EEPROM_READ_HEADER);
+                    return;
+                }
 
                 dw = (System.UInt32)data_in[12];
                 dw = dw | ((System.UInt32)data_in[13] << 8);

@@ -1,0 +1,1 @@
+public class FormDelibConfig_SER : FormDelibConfig { public FormDelibConfig_SER(uint a, uint b, bool c){} }

@@ -1,0 +1,123 @@
+// Watchdog Configuration Utility (006): its jobs from the program's start on the DELIB stand-in.
+extern alias watchdog;
+using System;
+using System.Windows.Forms;
+using Xunit;
+using WatchdogForm = watchdog::FormMain;
+
+public class WatchdogTests : IDisposable
+{
+    readonly WatchdogForm form;
+
+    public WatchdogTests()
+    {
+        Ui.Init();
+        form = new WatchdogForm();
+        form.Show();
+    }
+
+    public void Dispose()
+    {
+        form.Hide();
+    }
+
+    DT_ModuleSelector Selector { get { return form.module; } }
+
+    void WaitOpen()
+    {
+        Assert.True(Ui.Pump(() => Selector.MS_handle != 0), "the watchdog module was not opened");
+    }
+
+    void Reselect()
+    {
+        Ui.Call(Selector, "listBox_modules_SelectedIndexChanged", Selector.listBox_modules, EventArgs.Empty);
+        WaitOpen();
+    }
+
+    [Fact]
+    public void ModuleListFindsAndOpensTheWatchdog()
+    {
+        WaitOpen();
+        Assert.Equal(1, Selector.listBox_modules.Items.Count);
+        Assert.Equal(13u, Selector.MS_moduleID);
+
+        // status icon: the firmware version is read again
+        Ui.Call(Selector, "pictureBox_status_ok_Click", Selector, EventArgs.Empty);
+        Label version = Selector.label_moduleVersion;
+        Assert.True(Ui.Pump(() => version.Text == "1.04"), "firmware version: " + version.Text);
+
+        // info dialog "i"
+        Ui.Call(Selector, "pictureBox_info_Click", Selector, EventArgs.Empty);
+        Form info = null;
+        Assert.True(Ui.Pump(() => (info = Application.OpenForms["DT_ModuleInfo"] ?? FindOpen<DT_ModuleInfo>()) != null));
+        info.Invoke((Action)info.Close);
+
+        // debug console "D"
+        Ui.Call(Selector, "btn_debug_Click", Selector, EventArgs.Empty);
+        Form debug = FindOpen<DT_ModuleDebug>();
+        Assert.NotNull(debug);
+        debug.Close();
+    }
+
+    static Form FindOpen<T>()
+    {
+        foreach (Form f in Application.OpenForms) if (f is T) return f;
+        return null;
+    }
+
+    [Fact]
+    public void WrittenConfigurationReadsBack()
+    {
+        WaitOpen();
+        Ui.Get<TextBox>(form, "tb_watchdog_timeout").Text = "7000";
+        Ui.Get<TextBox>(form, "tb_timeout_after_rel_1").Text = "1234";
+        Ui.Get<TextBox>(form, "tb_timeout_after_rel_2").Text = "4321";
+        Ui.Get<ComboBox>(form, "cob_active_rel_1").SelectedIndex = 0;
+        Ui.Get<ComboBox>(form, "cob_retrigger_rel_2").SelectedIndex = 1;
+        Ui.Call(form, "btn_write_config_Click", form, EventArgs.Empty);
+        Assert.NotNull(Ui.WaitMessage("Configuration send to Watchdog"));
+
+        form.DefaultToForm();
+        Reselect();
+        Ui.Call(form, "btn_read_config_Click", form, EventArgs.Empty);
+        Assert.NotNull(Ui.WaitMessage("Configuration read from Watchdog"));
+        Assert.Equal("7000", Ui.Get<TextBox>(form, "tb_watchdog_timeout").Text);
+        Assert.Equal("1234", Ui.Get<TextBox>(form, "tb_timeout_after_rel_1").Text);
+        Assert.Equal("4321", Ui.Get<TextBox>(form, "tb_timeout_after_rel_2").Text);
+        Assert.Equal(0, Ui.Get<ComboBox>(form, "cob_active_rel_1").SelectedIndex);
+        Assert.Equal(1, Ui.Get<ComboBox>(form, "cob_retrigger_rel_2").SelectedIndex);
+    }
+
+    [Fact]
+    public void LoadDefaultFillsTheForm()
+    {
+        WaitOpen();
+        Ui.Get<TextBox>(form, "tb_watchdog_timeout").Text = "1";
+        Ui.Call(form, "btn_load_default_Click", form, EventArgs.Empty);
+        Assert.NotNull(Ui.WaitMessage("Default Configuration read"));
+        Assert.Equal("5000", Ui.Get<TextBox>(form, "tb_watchdog_timeout").Text);
+        Assert.Equal(1, Ui.Get<ComboBox>(form, "cob_deactive_rel_1").SelectedIndex);
+        Assert.Equal(0, Ui.Get<ComboBox>(form, "cob_deactive_rel_2").SelectedIndex);
+    }
+
+    [Fact]
+    public void MistakesShowTheirMessages()
+    {
+        WaitOpen();
+        // a blank (erased) EEPROM has no configuration header
+        DeLib.DeLibNET.DapiSpecialCommand(Selector.MS_handle, 0x10, 0x02, 0, 0);
+        Ui.Call(form, "btn_read_config_Click", form, EventArgs.Empty);
+        Assert.NotNull(Ui.WaitMessage("Configuration Header not ok"));
+
+        // no module open
+        Selector.MS_CloseModule();
+        Ui.Call(form, "btn_read_config_Click", form, EventArgs.Empty);
+        Assert.NotNull(Ui.WaitMessage("Module could not be opened"));
+    }
+
+    [Fact]
+    public void ExitEndsTheProgram()
+    {
+        Assert.Equal(0, Ui.RunProbe("watchdog-configuration-utility.exe", "lbl_exit_Click"));
+    }
+}
