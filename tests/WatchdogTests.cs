@@ -25,8 +25,10 @@ public class WatchdogTests : IDisposable
 
     void WaitOpen()
     {
-        Assert.True(Ui.Pump(() => Selector.MS_handle != 0), "the watchdog module was not opened");
+        Assert.True(Ui.Pump(() => Selector.MS_handle != 0 && !SelectorBusy), "the watchdog module was not opened");
     }
+
+    bool SelectorBusy { get { return DT_FormUtils.IsThreadActive(Ui.Get<System.Threading.Thread>(Selector, "thread")); } }
 
     void Reselect()
     {
@@ -44,13 +46,14 @@ public class WatchdogTests : IDisposable
         // status icon: the firmware version is read again
         Ui.Call(Selector, "pictureBox_status_ok_Click", Selector, EventArgs.Empty);
         Label version = Selector.label_moduleVersion;
-        Assert.True(Ui.Pump(() => version.Text == "1.04"), "firmware version: " + version.Text);
+        Assert.True(Ui.Pump(() => version.Text == "1.04" && !SelectorBusy), "firmware version: " + version.Text);
 
         // info dialog "i"
         Ui.Call(Selector, "pictureBox_info_Click", Selector, EventArgs.Empty);
         Form info = null;
         Assert.True(Ui.Pump(() => (info = Application.OpenForms["DT_ModuleInfo"] ?? FindOpen<DT_ModuleInfo>()) != null));
-        info.Invoke((Action)info.Close);
+        info.BeginInvoke((Action)info.Close);
+        Assert.True(Ui.Pump(() => FindOpen<DT_ModuleInfo>() == null));
 
         // debug console "D"
         Ui.Call(Selector, "btn_debug_Click", Selector, EventArgs.Empty);
@@ -61,7 +64,9 @@ public class WatchdogTests : IDisposable
 
     static Form FindOpen<T>()
     {
-        foreach (Form f in Application.OpenForms) if (f is T) return f;
+        Form[] forms = new Form[Application.OpenForms.Count];
+        ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+        foreach (Form f in forms) if (f is T) return f;
         return null;
     }
 

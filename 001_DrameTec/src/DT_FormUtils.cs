@@ -215,9 +215,12 @@ public class DT_FormUtils
    try
    {
     // Invoke runs the action synchronously on the UI thread. Callers that assign a captured local
-    // inside the action can read it right after this returns.
-    if (c.InvokeRequired)
-     c.Invoke(method);
+    // inside the action can read it right after this returns. A control without a handle yet is
+    // marshalled through its nearest parent that has one, so its handle is made on the UI thread.
+    Control target = c;
+    while (!target.IsHandleCreated && target.Parent != null) target = target.Parent;
+    if (target.InvokeRequired)
+     target.Invoke(method);
     else
      method();
    }

@@ -612,7 +612,7 @@ public class FormMain : Form
         this.Controls.Add(this.lbl_global_timeout);
         this.Controls.Add(this.tb_watchdog_timeout);
         this.Controls.Add(this.tableLayoutPanel1);
-        this.ForeColor = System.Drawing.Color.FromArgb(0, 0, 2, 32);
+        this.ForeColor = System.Drawing.Color.FromArgb(255, 0, 2, 32);
         this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
         this.Name = "FormMain";
         this.Text = FormMain.PROGRAM_NAME;
