@@ -65,13 +65,15 @@ public class DT_RegistryFunctions
         if (DeLib.DeLibNETExtended.DapiInternCommand(CMD_REGISTRY_WRITESTRING, reg_key, reg_param, value, (uint)value.Length, ref byteCount) != 0)
             return DT.RETURN_ERROR;
 
-        // check registry
+        // check registry (dt_registry_read_string fails on an empty result, so an empty
+        // reg_value is not read back)
+        if (reg_value == "")
+            return DT.RETURN_OK;
         if (dt_registry_read_string(reg_key, reg_param, ref reg_value_geschrieben) != 0)
             return DT.RETURN_ERROR;
 
         // The value read back must match exactly, since == on strings is ordinal and
-        // case-sensitive. Because dt_registry_read_string fails on an empty result, writing an
-        // empty reg_value always ends in RETURN_ERROR.
+        // case-sensitive.
         if (reg_value != reg_value_geschrieben)
             return DT.RETURN_ERROR;
 

@@ -839,8 +839,8 @@ public class FormDelibConfig_ETH : FormDelibConfig
     /// <returns></returns>
     private void GetCurrentConfig()
     {
-        currentConfig.port = Convert.ToUInt32(tb_eth_port.Text);
-        currentConfig.timeout = Convert.ToUInt32(tb_eth_timeout.Text);
+        UInt32.TryParse(tb_eth_port.Text, out currentConfig.port);      //empty or invalid = 0
+        UInt32.TryParse(tb_eth_timeout.Text, out currentConfig.timeout);
         currentConfig.hostname = tb_eth_hostname.Text;
         if (chb_eth_is_enabled.Checked)
             currentConfig.enabled = 1;
@@ -1168,24 +1168,12 @@ public class FormDelibConfig_ETH : FormDelibConfig
 
     /// <summary>
     /// Button "Close" was clicked
-    /// Check if the configuration was saved and ask if not, before the form is closed.
+    /// The form is closed; FormClosing asks if the configuration was not saved.
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
     private void GUICLICK_btn_eth_config_close_Click(object sender, EventArgs e)
     {
-        if (CheckConfigIsSaved() != 0)
-        {
-            System.Windows.Forms.DialogResult askRes;
-
-            askRes = System.Windows.Forms.MessageBox.Show(MSG_WARNING_VALUE_NOT_SAVED,
-                                                          "Warning",
-                                                          System.Windows.Forms.MessageBoxButtons.YesNo);
-            if (askRes == System.Windows.Forms.DialogResult.Yes)
-            {
-                SaveConfig();
-            }
-        }
         this.Close();
     } //GUICLICK_btn_eth_config_close_Click
 
@@ -1587,6 +1575,7 @@ public class FormDelibConfig_ETH : FormDelibConfig
     /// <param name="e"></param>
     private void GUICLLICK_lb_eth_scan_SelectedIndexChanged(object sender, EventArgs e)
     {
+        if (lb_eth_scan.SelectedIndex == -1) return;    //list cleared by a rescan
         //Create a thread for the scan-operation otherwise the GUI will block
         scanModulesThread = new Thread(ScanModulesDetailed);
         scanModulesThread.Start();

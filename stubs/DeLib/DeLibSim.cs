@@ -279,6 +279,8 @@ namespace DeLib
                         int n = Array.IndexOf(CONFIG_KEYS, key);
                         if (key == "host")
                             m.host = val;
+                        else if (key == "mac")
+                            m.mac = val;
                         else if (key.StartsWith("reg_"))
                             m.registers[ParseUInt("0x" + key.Substring(4))] = (byte)ParseUInt(val);
                         else if (n > 0)
@@ -307,7 +309,7 @@ namespace DeLib
             // one its slot (module number) unless the slot already holds a host name.
             foreach (SimModule m in list)
             {
-                if (m.IsETH && RegistryReadString(RegistrySubKey(m.id, list), "Hostname" + m.nr) == null)
+                if (m.IsETH && m.nr < 16 && RegistryReadString(RegistrySubKey(m.id, list), "Hostname" + m.nr) == null)
                 {
                     string key = RegistrySubKey(m.id, list);
                     RegistryWriteString(key, "Hostname" + m.nr, m.host);
@@ -316,6 +318,7 @@ namespace DeLib
                     RegistryWriteWord(key, "Timeout" + m.nr, 5000);
                 }
             }
+            EthernetBroadcastResponder.Start(list, stateDir);
             return list;
         }
 
