@@ -28,9 +28,9 @@ public class ModuleListConfigTests : IDisposable
         c.gui_delib_version_min = 2.33f;
         c.gui_moduleAlwaysOpen = true;
         c.isEVNOLIOProduction = true;
-        host.Show();
         selector = new DT_ModuleSelector(c);
-        Assert.True(Ui.Pump(() => Ui.Get<List<uint>>(selector, "module_id_list").Count > 5 && selector.listBox_modules.Enabled));
+        host.Show();
+        Assert.True(Ui.Pump(() => Ui.Get<List<uint>>(selector, "module_id_list").Count > 5 && selector.listBox_modules.Enabled), "module list not filled");
     }
 
     public void Dispose()
@@ -59,7 +59,13 @@ public class ModuleListConfigTests : IDisposable
         return dialog;
     }
 
-    static void Click(Form f, string handler) { Ui.Call(f, handler, f, EventArgs.Empty); }
+    // a button handler of the dialog (CAN's are those of its base, the SER form)
+    static void Click(Form f, string handler)
+    {
+        Type t = f.GetType();
+        while (t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance) == null) t = t.BaseType;
+        t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+    }
 
     [Fact]
     public void SerialDialogSavesReadsBackAndTests()
