@@ -761,6 +761,10 @@ public class FormDelibConfig_ETH : FormDelibConfig
         : base()
     {
         InitializeComponent();
+        //Mono runs Invoke on a control without window handle in the calling thread: create the
+        //handles of the hidden controls that the scan threads show here, in the form's thread
+        IntPtr handle = pb_eth_arrow.Handle;
+        handle = cb_eth_scan_dhcp.Handle;
         FormInit(module_id, module_nr);
 
         if (!isWindow)
