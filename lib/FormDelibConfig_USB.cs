@@ -66,6 +66,8 @@ public class FormDelibConfig_USB : FormDelibConfig
         this.btn_usb_save_config_close.Text = "Save Config + Close";
         this.btn_usb_save_config_close.Click += new System.EventHandler(this.GUICLICK_btn_usb_save_config_close_Click);
 
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.BackColor = System.Drawing.SystemColors.Window;
         this.ClientSize = new System.Drawing.Size(FormDelibConfig.CONFIG_FORM_WIDTH, FormDelibConfig.CONFIG_FORM_HEIGHT_CAN_SER);
         this.Controls.AddRange(new Control[] { lbl_usb_header, label1, cob_usb_retry,
