@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,13 +58,7 @@ public class ModuleListConfigTests : IDisposable
         return dialog;
     }
 
-    // a button handler of the dialog (CAN's are those of its base, the SER form)
-    static void Click(Form f, string handler)
-    {
-        Type t = f.GetType();
-        while (t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance) == null) t = t.BaseType;
-        t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-    }
+    static void Click(Form f, string handler) { Ui.Call(f, handler, f, EventArgs.Empty); }
 
     [Fact]
     public void SerialDialogSavesReadsBackAndTests()
