@@ -79,6 +79,7 @@ public partial class DT_ModuleSelector : Form
     public UInt32 MS_moduleID;
     public UInt32 MS_moduleNr;
     public UInt32 MS_handle;
+    public UInt32 handle { get { return MS_handle; } }   // the name FormConfigIONamesUtils reads it under
     public bool MS_isEVNOLIOInternTest;
     public bool MS_isEVNOLIOProduction;
     public String MS_moduleName;

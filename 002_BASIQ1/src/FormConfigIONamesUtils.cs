@@ -69,10 +69,10 @@ class FormConfigIONamesUtils
     }
 
     /// <summary>
-    /// This is read once, when the type is initialised. The CheckConfigSubModule overloads use
-    /// their own handle parameter, which hides this field.
+    /// The handle of the module open now, read at each use. The CheckConfigSubModule overloads use
+    /// their own handle parameter, which hides this one.
     /// </summary>
-    static uint handle = FormMain.module.handle;
+    static uint handle { get { return FormMain.module.handle; } }
 
     public static List<ModuleIO> CheckConfigSubModule(uint handle) { return CheckConfigSubModule(handle, null); }
 
@@ -257,6 +257,30 @@ class FormConfigIONamesUtils
                 break;
         }
         return io_key;
+    }
+
+    /// <summary>
+    /// Name of channel ch of an I/O type, as kept in the I/O names directory of the module open now
+    /// (EE directory 0x83 of the main module, one text line "io key" + channel + "=" + name, e.g.
+    /// "io_di3=Door"). A channel without a stored name is called "CH 01", "CH 02", ...
+    /// </summary>
+    public static string GetChannelName(uint io_type, uint ch)
+    {
+        uint dummy = 0;
+        uint len = 0;
+        byte[] buf = new byte[DeLibNETCommunicationParameter.DT_EE_FS_DIR_TYPE_IO_NAMES_SIZE];
+        string prefix = GetIOTypeKey(io_type) + ch + "=";
+
+        if (GetIOTypeKey(io_type) != "" &&
+            DeLibNET.DapiSpecialCommandExt(handle, 0xF0000011, 0, DeLibNETCommunicationParameter.DT_EE_FILESYSTEM_DIR_TYPE_IO_NAMES, 0,
+                ref dummy, ref dummy, ref dummy, buf, 0, buf, 0, buf, 0, ref len) == 0)
+        {
+            foreach (string line in System.Text.Encoding.ASCII.GetString(buf, 0, (int)len).Split('\n'))
+            {
+                if (line.StartsWith(prefix)) return line.Substring(prefix.Length);
+            }
+        }
+        return "CH " + (ch + 1).ToString("00");
     }
 
     /// <summary>

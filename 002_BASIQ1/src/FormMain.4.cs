@@ -399,21 +399,6 @@ public partial class FormMain : Form
 }
 
 /// <summary>
-/// Pairs an io_type code with a channel count; the constructor stores both as given and does not
-/// validate them.
-/// </summary>
-public class ModuleIO
-{
-	public uint io_type;
-	public uint amount_channel;
-	public ModuleIO(uint _io_type, uint _amount_channel)
-	{
-		io_type = _io_type;
-		amount_channel = _amount_channel;
-	}
-}
-
-/// <summary>
 /// Plain uint constants from 0 to 12, so a value stored in ModuleIO.io_type is compared against
 /// them directly.
 /// </summary>

@@ -294,16 +294,9 @@ public class FormDICounter48Bit : Form
             }
         }
 
-        // After the per-row visibility is set, the latched caption, the latch button and all eight
-        // latched boxes are shown.
+        // After the per-row visibility is set, the latched caption and the latch button are shown.
         DT_FormUtils.ThreadInvoke(label_latched_1, delegate() { label_latched_1.Visible = true; });
         DT_FormUtils.ThreadInvoke(button_latch_cnt, delegate() { button_latch_cnt.Visible = true; });
-        for (int i = 0; i < MAX_CH_PER_FORM; i++)
-        {
-            DT_FormUtils.ThreadInvoke(arraytextBox_ValueLatched[i], delegate() {
-                arraytextBox_ValueLatched[i].Visible = true;
-            });
-        }
     }
     private void EventSetModeSubModeFilter()
     {
@@ -392,11 +385,11 @@ public class FormDICounter48Bit : Form
     }
     private void EventButton_reset_Click()
     {
-        // Sends special command 11, 2 with channel argument 0; the else branch adds a second
-        // command with argument 8. The argument does not follow cfgChannelStart.
+        // Sends special command 11, 2 with the group's first channel; the else branch adds a second
+        // command with argument 8.
         if(cfgLoopEnd <= MAX_CH_PER_FORM)
         {
-            DeLibNET.DapiSpecialCommand(handle, 11, 2, 0, 0);
+            DeLibNET.DapiSpecialCommand(handle, 11, 2, cfgChannelStart, 0);
         }
         else
         {

@@ -290,7 +290,7 @@ partial class FormMain
         this.Controls.Add(this.tabControl_main);
         this.Controls.Add(this.gb_read_write);
         this.Controls.Add(this.gb_timeout);
-        this.ForeColor = System.Drawing.Color.FromArgb(0, 0, 2, 32);
+        this.ForeColor = System.Drawing.Color.FromArgb(0, 2, 32);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
         this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
         this.MaximizeBox = false;

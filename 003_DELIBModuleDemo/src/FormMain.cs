@@ -123,7 +123,7 @@ public partial class FormMain : Form
 
         DT_ModuleSelector.Constructor module_selector_constructor = new DT_ModuleSelector.Constructor();
         module_selector_constructor.controlParent = this;
-        module_selector_constructor.callbackFunction = new DT_ModuleSelector.CallbackFunction(this.Callback);
+        module_selector_constructor.callbackFunction = new CallbackFunction(this.Callback);
         module_selector_constructor.gui_location = new Point(636, 75);
         module_selector_constructor.gui_isExpanded = false;
         module_selector_constructor.gui_useMouseLeaveEvent = true;
@@ -348,10 +348,10 @@ public partial class FormMain : Form
                         if (eventReadWriteManual)
                         {
                             eventReadWriteManual = false;
-                            // With the counter at 0, the next GUIStatusRefresh sees 0 % 500 == 0,
-                            // so a manual press always toggles the activity light and reads the
-                            // timeout status once.
-                            MainThreadTimerMS = 0; // call direct once!
+                            // The counter moves on to the next multiple of 500, so GUIStatusRefresh
+                            // toggles the activity light and reads the timeout status once; the loop
+                            // then sleeps the skipped time instead of running on without sleeping.
+                            MainThreadTimerMS += (500 - MainThreadTimerMS % 500) % 500; // call direct once!
                         }
 
                         // The tasks run in the order their panels were created.

@@ -16,7 +16,7 @@ using Microsoft.Win32;
 
 namespace DeLib
 {
-    internal class SimModule
+    internal partial class SimModule
     {
         public const int EEPROM_SIZE = 1024;
         public const int STEPPER_PARAMS = 21;   // parameter 1..20
@@ -452,6 +452,7 @@ namespace DeLib
                     return null;
                 }
                 h.module.CheckTimeout();
+                h.module.CheckInputs();
                 return h.module;
             }
         }
