@@ -216,6 +216,9 @@ public class DT_FormUtils
    {
     // Invoke runs the action synchronously on the UI thread. Callers that assign a captured local
     // inside the action can read it right after this returns.
+    // A control without a handle yet (e.g. still hidden) is reached through its first parent that
+    // has one, as Windows does; Mono would run the action here and create the handle on this thread.
+    while (!c.IsHandleCreated && c.Parent != null) c = c.Parent;
     if (c.InvokeRequired)
      c.Invoke(method);
     else

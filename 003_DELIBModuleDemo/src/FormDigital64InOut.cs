@@ -24,6 +24,7 @@ public class FormDigital64InOut : FormIOPanel
         {
             CheckBox cb = AddControl(new CheckBox(), "", 12 + (i % 8) * 54, 50 + (i / 8) * 29, 54);
             cb.Name = "checkBox_ch" + i;
+            cb.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular);
             cb.AutoCheck = IsOutput();
             int block = i / 32;
             cb.Click += (s, e) => checkBox_ch_Click(s, block);

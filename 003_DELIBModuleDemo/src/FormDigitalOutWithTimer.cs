@@ -24,7 +24,7 @@ public class FormDigitalOutWithTimer : FormIOPanel
             int y = ROW_Y + i * ROW_HEIGHT;
             uint row = (uint)i;
             Label name = AddControl(new Label(), "", 12, y + 3, 100);
-            arrayTime[i] = AddControl(new NumericUpDown(), "", 120, y, 80);
+            arrayTime[i] = AddControl(new NumericUpDown(), "0", 120, y, 80);
             arrayTime[i].Maximum = 600000;
             arrayTime[i].Value = 1000;
             Button on = AddControl(new Button(), "On", 210, y - 1, 60);

@@ -51,7 +51,7 @@ public class FormIOPanel : Form
         groupBox.Size = new Size(445, 290);
         groupBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
         groupBox.Text = title + " (CH " + cfgChannelCount + ")";
-        AddControl(new Label(), "Channel area", 12, 23, 70);
+        AddControl(new Label(), "Channel area", 8, 23, 78);
         comboBox_ChannelArea = AddControl(new ComboBox(), "", 87, 19, 137);
         comboBox_ChannelArea.DropDownStyle = ComboBoxStyle.DropDownList;
         comboBox_ChannelArea.SelectedIndexChanged += comboBox_ChannelArea_SelectedIndexChanged;

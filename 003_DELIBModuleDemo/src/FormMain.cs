@@ -66,7 +66,7 @@ public partial class FormMain : Form
 
     /* events CallbackModuleSelector */
     bool eventCallbackSelect = false;
-    bool eventCallbackDeselect = false;
+    volatile bool eventCallbackDeselect = false;   // read again on every pass of the wait in Callback(1)
     bool eventGUIOperatingModeChanged = false;
     bool eventReadWriteManual = false;
 

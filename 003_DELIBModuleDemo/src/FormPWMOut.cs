@@ -23,7 +23,7 @@ public class FormPWMOut : FormIOPanel
             int y = ROW_Y + i * ROW_HEIGHT;
             uint row = (uint)i;
             Label name = AddControl(new Label(), "", 12, y + 3, 100);
-            arrayDuty[i] = AddControl(new NumericUpDown(), "", 120, y, 80);
+            arrayDuty[i] = AddControl(new NumericUpDown(), "0", 120, y, 80);
             Button set = AddControl(new Button(), "Set", 210, y - 1, 60);
             set.Click += (s, e) => button_set_Click(s, row);
             arraytextBox_Value[i] = AddControl(new TextBox(), "", 280, y, 60);

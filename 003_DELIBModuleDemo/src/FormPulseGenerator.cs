@@ -26,10 +26,10 @@ public class FormPulseGenerator : FormIOPanel
             int y = ROW_Y + i * ROW_HEIGHT;
             uint row = (uint)i;
             Label name = AddControl(new Label(), "", 12, y + 3, 75);
-            arrayFreq[i] = AddControl(new NumericUpDown(), "", 90, y, 70);
+            arrayFreq[i] = AddControl(new NumericUpDown(), "0", 90, y, 70);
             arrayFreq[i].Maximum = 1000000;
             arrayFreq[i].Value = 1000;
-            arrayCount[i] = AddControl(new NumericUpDown(), "", 165, y, 80);
+            arrayCount[i] = AddControl(new NumericUpDown(), "0", 165, y, 80);
             arrayCount[i].Maximum = uint.MaxValue;
             Button start = AddControl(new Button(), "Start", 250, y - 1, 50);
             start.Click += (s, e) => button_start_Click(s, row);

@@ -18,8 +18,9 @@ static class ExitProbe
             timer.Tick += (s2, e2) =>
             {
                 timer.Stop();
-                formType.GetMethod(args[1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(form, new object[] { form, EventArgs.Empty });
+                MethodInfo handler = formType.GetMethod(args[1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                bool closing = handler.GetParameters()[1].ParameterType == typeof(FormClosingEventArgs);
+                handler.Invoke(form, new object[] { form, closing ? new FormClosingEventArgs(CloseReason.UserClosing, false) : EventArgs.Empty });
             };
             timer.Start();
         };
