@@ -194,9 +194,9 @@ public class ModuleDemoTests : IClassFixture<ModuleDemoFixture>
     [Fact]
     public void Counter48SecondGroupHidesUnusedRowsAndResetsItsOwnChannels()
     {
-        Form cnt = Select<Form>("USB-CNT48-12", "formDICounter48Bit");
+        var cnt = Select<moduledemo::FormDICounter48Bit>("USB-CNT48-12", "formDICounter48Bit");
         Ui.Get<ComboBox>(cnt, "comboBox_ChannelArea").SelectedIndex = 1;    // channels 9..12
-        Assert.True(Ui.Pump(() => Ui.Get<Label>(cnt, "label_Name0").Text == "CH 09"));
+        Assert.True(Ui.Pump(() => cnt.EventActionList.Count == 0 && Ui.Get<Label>(cnt, "label_Name0").Text == "CH 09"));
         Assert.True(Ui.Get<TextBox>(cnt, "textBox_ValueLatched3").Visible);
         Assert.False(Ui.Get<TextBox>(cnt, "textBox_ValueLatched4").Visible);
 
@@ -238,10 +238,10 @@ public class ModuleDemoTests : IClassFixture<ModuleDemoFixture>
     public void DICounterCountsLatchesResetsAndTimerOutputGoesOff()
     {
         Digital digitalOut = Select<Digital>("USB-DIO-8", "formDigitalOut");
-        Form counter = Ui.Get<Form>(form, "formDICounter");
+        moduledemo::FormIOPanel counter = Ui.Get<moduledemo::FormIOPanel>(form, "formDICounter");
         Click(counter, "button_reset_Click", counter, EventArgs.Empty);
         TextBox value0 = Ui.Get<TextBox[]>(counter, "arraytextBox_Value")[0];
-        Assert.True(Ui.Pump(() => value0.Text == "0"));
+        Assert.True(Ui.Pump(() => counter.EventActionList.Count == 0 && value0.Text == "0"));
         foreach (bool on in new[] { true, false, true, false })
         {
             Switch(digitalOut, 0, on);
