@@ -722,7 +722,7 @@ partial class FormMain
         this.Controls.Add(this.gp_general);
         this.Controls.Add(this.gp_tx);
         this.Controls.Add(this.menuStrip1);
-        this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(2)))), ((int)(((byte)(32)))));
+        this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(2)))), ((int)(((byte)(32)))));
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
         this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
         this.MainMenuStrip = this.menuStrip1;
