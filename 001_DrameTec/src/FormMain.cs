@@ -411,9 +411,13 @@ public partial class FormMain : Form
             // module not opened
             case 2:
                 // This shows an error only when the selector still reports the module as not open.
+                // The status and info icons close a module they opened only for the moment (and
+                // this form closes it after a save), so it is opened again before that is judged.
                 if (!(module.MS_moduleStatus == DT_ModuleSelector.Module_Status.Open))
                 {
-                    MessageBox.Show(MSG_ERROR_COULD_NOT_OPEN);
+                    if (module.MS_handle == 0) module.MS_OpenModule();
+                    if (!(module.MS_moduleStatus == DT_ModuleSelector.Module_Status.Open))
+                        MessageBox.Show(MSG_ERROR_COULD_NOT_OPEN);
                 }
                 break;
             default:
@@ -795,10 +799,10 @@ public partial class FormMain : Form
             uint cfg_start = CONFIG_ADDRESS_TX + (i * 8);
 
 
-            // Values 1–3 set the slot active with trigger mode 0–2. Any other value leaves active
-            // and triggermode as they were, so this relies on canConfiguration_Form being newly
-            // reset, or a slot stays active from before.
+            // Values 1–3 set the slot active with trigger mode 0–2. Any other value marks it
+            // inactive and leaves triggermode as it was.
             uint activeValue = config_data[cfg_start];
+            canConfiguration_Form.TX[i].active = false;
 
             // 1 = (Active ) auto           * 1000ms (E)
             if (activeValue == 1) { canConfiguration_Form.TX[i].active = true;
@@ -1980,6 +1984,7 @@ public partial class FormMain : Form
             else
             {
                 canConfiguration_Form = tempCanConfiguration;
+                SubFormReset();
                 ConfigToForm();
 
                 canConfiguration_Load = (CANConfiguration)DT_ClassUtils.CopyObject(canConfiguration_Form);
