@@ -32,9 +32,11 @@ public class CanConfigTests : IDisposable
 
     void Select(uint id)
     {
-        int index = Ui.Get<List<uint>>(Selector, "module_id_list").IndexOf(id);
+        List<uint> ids = Ui.Get<List<uint>>(Selector, "module_id_list");
+        Assert.True(Ui.Pump(() => ids.Contains(id) && Selector.listBox_modules.Items.Count == ids.Count), "module " + id + " not listed");
+        int index = ids.IndexOf(id);
         Selector.listBox_modules.SelectedIndex = index;
-        Assert.True(Ui.Pump(() => Selector.MS_moduleID == id && Selector.MS_handle != 0), "module " + id + " not opened; index " + index + " list " + string.Join(",", Ui.Get<List<uint>>(Selector, "module_id_list")) + " id " + Selector.MS_moduleID + " h " + Selector.MS_handle + " st " + Selector.MS_moduleStatus + " scan " + DeLib.DeLibNET.DapiScanAllModulesAvailable(0) + " err " + DeLib.DeLibNET.DapiGetLastError());
+        Assert.True(Ui.Pump(() => Selector.MS_moduleID == id && Selector.MS_handle != 0), "module " + id + " not opened");
         Ui.Pump(300);
     }
 
@@ -200,6 +202,8 @@ public class CanConfigTests : IDisposable
     public void ExitAsksForUnsavedChanges()
     {
         Select(11);
+        Ui.Call(form, "btn_new_config_Click", form, EventArgs.Empty);
+        Ui.Call(form, "saveToModuleToolStripMenuItem_Click", form, EventArgs.Empty);
         Ui.Call(form, "btn_load_config_module_Click", form, EventArgs.Empty);
         Assert.NotNull(Ui.WaitMessage("Configuration read from Module"));
         Edit("btn_general_edit_Click", "formConfigStd", "cob_std_baudrate", 2);
@@ -245,7 +249,8 @@ public class CanConfigTests : IDisposable
         Ui.Call(form, "saveToModuleToolStripMenuItem_Click", form, EventArgs.Empty);
         Assert.NotNull(Ui.WaitMessage("Module restarts now"));
 
-        Ui.Call(Selector, "pictureBox_status_ok_Click", Selector, EventArgs.Empty);
+        typeof(DT_ModuleSelector).GetMethod("pictureBox_status_ok_Click", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null)
+            .Invoke(Selector, new object[] { Selector, EventArgs.Empty });
         Assert.True(Ui.Pump(() => Selector.label_moduleVersion.Text == "1.12"));
         Assert.Null(Ui.WaitMessage("could not be opened", 2000));
     }

@@ -216,8 +216,11 @@ public class DT_FormUtils
    {
     // Invoke runs the action synchronously on the UI thread. Callers that assign a captured local
     // inside the action can read it right after this returns.
-    if (c.InvokeRequired)
-     c.Invoke(method);
+    // Marshalled through the form: under Mono a hidden control whose handle a worker thread
+    // created belongs to that thread, and its own InvokeRequired would send the call there.
+    Control owner = c.FindForm() ?? c;
+    if (owner.InvokeRequired)
+     owner.Invoke(method);
     else
      method();
    }
