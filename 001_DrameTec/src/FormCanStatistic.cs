@@ -78,7 +78,7 @@ public class FormCanStatistic : Form
         for (int i = 0; i < CAN_STATISTIC_NAMES.Length; i++)
         {
             this.Controls.Add(new Label { Text = CAN_STATISTIC_NAMES[i], Location = new Point(20, 20 + i * 25), AutoSize = true });
-            this.lbl_values[i] = new Label { Text = "-", Location = new Point(150, 20 + i * 25), Size = new Size(100, 13), TextAlign = ContentAlignment.TopRight };
+            this.lbl_values[i] = new Label { Text = "-", Location = new Point(170, 20 + i * 25), AutoSize = true };
             this.lbl_values[i].Name = "lbl_statistic_value" + i;
             this.Controls.Add(this.lbl_values[i]);
         }
