@@ -20,7 +20,7 @@
  *                                             restarts its network interface
  *   IDENTIFY <mac> <count> <on_ms> <off_ms> . the module blinks its LED <count> times
  * <param> is the decimal number of a BCMParameters entry (8 is the MAC address, see DT_SetMAC), or
- * the name of a module parameter (DT_ETH.GetParameter/SetParameter, e.g. "usr_mgr_enabled").
+ * the name of a module parameter (e.g. "usr_mgr_enabled").
  */
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,9 @@
 /*
  * Ethernet helpers: ping with MAC lookup, the network adapters of this computer, and the settings
- * of an Ethernet module. No driver command is known for reading a module's configuration, DIP
- * switch or named parameters over its TCP connection, so these go over the broadcast
+ * of an Ethernet module. The named parameters of a module (e.g. "usr_mgr_enabled") are read and
+ * written through the module handle (DapiSpecialCommandExt 0xF000001D / 0xF000001E: name in buf1,
+ * value out in buf3 / in from buf2). No driver command is known for reading a module's
+ * configuration or DIP switch over its TCP connection, so these go over the broadcast
  * configuration (DT_BCFunctions) to the module's MAC address. Where only a module handle is given,
  * the MAC address is read from the module through the driver first (command 0xF0000010, as in
  * DT_SetMAC). The uint functions return 0 for success, else an error code.
@@ -19,6 +21,8 @@ public class DT_ETH
     private const UInt32 RETURN_OK = 0;
     private const UInt32 RETURN_ERROR = 1;
     private const UInt32 DAPI_SPECIAL_CMDEXT_GET_MAC = 0xF0000010;
+    private const UInt32 DAPI_SPECIAL_CMDEXT_GET_PARAMETER = 0xF000001D;
+    private const UInt32 DAPI_SPECIAL_CMDEXT_SET_PARAMETER = 0xF000001E;
     private const string ARP_TABLE = "/proc/net/arp";
 
     public class PingReturn
@@ -144,32 +148,18 @@ public class DT_ETH
     // value of the module parameter key as ASCII in data (rest of data set to 0)
     public static UInt32 GetParameter(UInt32 handle, string key, byte[] data)
     {
-        string mac;
-        string value;
-        UInt32 ret = GetModuleMac(handle, out mac);
-        if (ret == RETURN_OK)
-        {
-            ret = DT_BCFunctions.BCRequest("GET", mac, key, out value);
-            if (ret == RETURN_OK)
-            {
-                byte[] text = Encoding.ASCII.GetBytes(value);
-                Array.Clear(data, 0, data.Length);
-                Array.Copy(text, data, Math.Min(text.Length, data.Length));
-            }
-        }
-        return ret;
+        UInt32 dummy = 0;
+        UInt32 len = 0;
+        byte[] name = Encoding.ASCII.GetBytes(key);
+        return DeLib.DeLibNET.DapiSpecialCommandExt(handle, DAPI_SPECIAL_CMDEXT_GET_PARAMETER, 0, 0, 0, ref dummy, ref dummy, ref dummy, name, (UInt32)name.Length, new byte[1], 0, data, (UInt32)data.Length, ref len);
     }
 
     public static UInt32 SetParameter(UInt32 handle, string key, string value)
     {
-        string mac;
-        string answer;
-        UInt32 ret = GetModuleMac(handle, out mac);
-        if (ret == RETURN_OK)
-        {
-            ret = DT_BCFunctions.BCRequest("SET", mac, key + " " + value, out answer);
-        }
-        return ret;
+        UInt32 dummy = 0;
+        byte[] name = Encoding.ASCII.GetBytes(key);
+        byte[] text = Encoding.ASCII.GetBytes(value);
+        return DeLib.DeLibNET.DapiSpecialCommandExt(handle, DAPI_SPECIAL_CMDEXT_SET_PARAMETER, 0, 0, 0, ref dummy, ref dummy, ref dummy, name, (UInt32)name.Length, text, (UInt32)text.Length, new byte[1], 0, ref dummy);
     }
 
     // current TCP configuration of the device (layout: ETHDeviceConfig.SetDeviceConfig), for

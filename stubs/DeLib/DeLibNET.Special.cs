@@ -91,7 +91,9 @@ namespace DeLib
         /// 0xF0000014 / 0xF0000015 submodule p1 info, 8 / 32 bytes (old: 0xF00000FF, 0xF0001003, p2),
         /// 0xF0000010 / 0xF000000F read / write the MAC address (ASCII hex), 0xF000000D apply it,
         /// 0xF0000019 / 0xF0000018 get / set the RTC (Unix time in r1),
-        /// 0xF000001B / 0xF000001C get / set the NET 32-bit address mode (r1).
+        /// 0xF000001B / 0xF000001C get / set the NET 32-bit address mode (r1),
+        /// 0xF000001D / 0xF000001E get / set the named string parameter buf1 (ASCII, len1): the value
+        /// goes out through buf3 (NUL padded, r4 = its length) / comes in through buf2 (len2).
         /// </summary>
         public static uint DapiSpecialCommandExt(uint handle, uint cmd, uint p1, uint p2, uint p3,
             ref uint r1, ref uint r2, ref uint r3,
@@ -185,6 +187,20 @@ namespace DeLib
 
                     case 0xF000001C:
                         m.addressMode32 = r1;
+                        return 0;
+
+                    case 0xF000001D:
+                        string value;
+                        if (!m.parameters.TryGetValue(DeLibSim.GetString(buf1, len1), out value))
+                            value = "";
+                        if (buf3 != null)
+                            Array.Clear(buf3, 0, (len3 == 0 || len3 > buf3.Length) ? buf3.Length : (int)len3);
+                        r4 = DeLibSim.PutBytes(System.Text.Encoding.ASCII.GetBytes(value), buf3, len3);
+                        return 0;
+
+                    case 0xF000001E:
+                        m.parameters[DeLibSim.GetString(buf1, len1)] = DeLibSim.GetString(buf2, len2);
+                        m.SaveState();
                         return 0;
                 }
                 return NotSupported(m, "special command ext 0x" + cmd.ToString("X"));

@@ -2,8 +2,8 @@
 //
 // The modules come from modules.txt beside this dll (or the file named by the environment variable
 // DELIB_STUB_MODULES). Each module keeps its outputs, registers, counters and stepper settings in
-// memory; its EEPROM image, EE directories, module number, MAC address and saved stepper settings
-// persist to one file per module under DELIB_STUB_STATE (default ~/.delib-stub), so they read back
+// memory; its EEPROM image, EE directories, named parameters, module number, MAC address and saved
+// stepper settings persist to one file per module under DELIB_STUB_STATE (default ~/.delib-stub), so they read back
 // in a new process. Registry values (DapiInternCommand 1-4) live in Microsoft.Win32.Registry under
 // HKEY_CURRENT_USER\Software\<sub key of cmd 12>. Ethernet modules are found through those values:
 // slot n of a module ID is enabled by "Enabled<n>" and points at a module by "Hostname<n>".
@@ -36,6 +36,7 @@ namespace DeLib
         public Dictionary<string, byte[]> directories = new Dictionary<string, byte[]>();
         public string mac = "00C0D5FFFFFF";
         public Dictionary<uint, uint[]> stepperE2 = new Dictionary<uint, uint[]>();
+        public Dictionary<string, string> parameters = new Dictionary<string, string>();  // named string parameters (ETH)
 
         // live state
         public Dictionary<uint, byte> registers = new Dictionary<uint, byte>();
@@ -130,6 +131,7 @@ namespace DeLib
                     else if (key == "mac") mac = val;
                     else if (key == "eeprom") Array.Copy(FromHex(val), eeprom, Math.Min(EEPROM_SIZE, val.Length / 2));
                     else if (key.StartsWith("dir.")) directories[key.Substring(4)] = FromHex(val);
+                    else if (key.StartsWith("param.")) parameters[key.Substring(6)] = val;
                     else if (key.StartsWith("stepper."))
                     {
                         string[] parts = val.Split(',');
@@ -150,6 +152,8 @@ namespace DeLib
             sb.Append("eeprom=").Append(ToHex(eeprom)).Append('\n');
             foreach (KeyValuePair<string, byte[]> d in directories)
                 sb.Append("dir.").Append(d.Key).Append('=').Append(ToHex(d.Value)).Append('\n');
+            foreach (KeyValuePair<string, string> p in parameters)
+                sb.Append("param.").Append(p.Key).Append('=').Append(p.Value).Append('\n');
             foreach (KeyValuePair<uint, uint[]> s in stepperE2)
                 sb.Append("stepper.").Append(s.Key).Append('=').Append(string.Join(",", Array.ConvertAll(s.Value, v => v.ToString()))).Append('\n');
             try
@@ -279,6 +283,8 @@ namespace DeLib
                         int n = Array.IndexOf(CONFIG_KEYS, key);
                         if (key == "host")
                             m.host = val;
+                        else if (key.StartsWith("param_"))
+                            m.parameters[key.Substring(6)] = val;
                         else if (key.StartsWith("reg_"))
                             m.registers[ParseUInt("0x" + key.Substring(4))] = (byte)ParseUInt(val);
                         else if (n > 0)
