@@ -215,9 +215,13 @@ public class DT_FormUtils
    try
    {
     // Invoke runs the action synchronously on the UI thread. Callers that assign a captured local
-    // inside the action can read it right after this returns.
-    if (c.InvokeRequired)
-     c.Invoke(method);
+    // inside the action can read it right after this returns. A control without a handle is asked
+    // through its nearest parent that has one (as Windows does; Mono would answer false and let a
+    // worker thread create the handle, whose later invokes then never run).
+    Control m = c;
+    while (m != null && !m.IsHandleCreated) m = m.Parent;
+    if (m != null && m.InvokeRequired)
+     m.Invoke(method);
     else
      method();
    }

@@ -83,7 +83,7 @@ internal static class DMC_Main {
 		}//if (xml_lookup_manager != null)
 		else
 		{
-            System.Windows.Forms.MessageBox.Show("Error: Could not load 'xml_lookip_file.xml' from folder 'mod_config_files'");
+            System.Windows.Forms.MessageBox.Show("Error: Could not load 'dt_mod_lookup_file.xml' from folder 'mod_config_files\\interfaces'");
 		}//hier kann xml_lookup_file nicht geladen werden geladen
 	}//public static void DMC_LoadXMLForms()
 

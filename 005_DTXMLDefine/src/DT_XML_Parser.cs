@@ -312,7 +312,7 @@ public class DT_XML_Parser
                 {
                     if (CheckIfControlHasID(control, valid.id))
                     {
-                        if (valid.valid)
+                        if (valid.valid || !control.Enabled)
                         {
                             control.ForeColor = Color.Black;
                             control.BackColor = Color.White;
@@ -380,6 +380,7 @@ public class DT_XML_Parser
             {
                 if (sectionFunc.save != null)
                 {
+                    bool sectionChanged = false;
                     if (sectionFunc.oldData == null)
                     {
                         sectionFunc.oldData = new byte[0];
@@ -387,26 +388,29 @@ public class DT_XML_Parser
 
                     if (sectionFunc.data.Length != sectionFunc.oldData.Length)
                     {
-                        oldDataEqual = true;
+                        sectionChanged = true;
                     }
                     else
                     {
                         for (int i = 0; i < sectionFunc.data.Length; i++)
                         {
-                            if (sectionFunc.data[i] != sectionFunc.oldData[i]) oldDataEqual = true;
+                            if (sectionFunc.data[i] != sectionFunc.oldData[i]) sectionChanged = true;
                         }
                     }
 
-                    if (oldDataEqual)
+                    if (sectionChanged)
                     {
+                        oldDataEqual = true;
                         switch (sectionFunc.save.functionType)
                         {
                             case DT_XML_Define.FunctionType.DIRECTORY:
                                 DT_XML_Define.DirectoryProp directoryParam = ((DT_XML_Define.DirectoryProp)sectionFunc.save.objectProbs);
                                 directoryParam.optionFlag = 1;
+                                byte[] dirData = new byte[sectionFunc.dataLength];
+                                System.Array.Copy(sectionFunc.data, dirData, Math.Min(sectionFunc.data.Length, dirData.Length));
 
                                 apiResult = DeLibNET.DapiSpecialCommandExt(handle, 0xF0000012u, directoryParam.subModuleID, directoryParam.dirID, directoryParam.optionFlag,
-                                ref apiRv, ref apiRv, ref apiRv, sectionFunc.data, sectionFunc.dataLength, new byte[0], 0, new byte[0], 0, ref apiRv);
+                                ref apiRv, ref apiRv, ref apiRv, dirData, sectionFunc.dataLength, new byte[0], 0, new byte[0], 0, ref apiRv);
 
                                 break;
                             case DT_XML_Define.FunctionType.PARAM:
@@ -1113,11 +1117,8 @@ public class DT_XML_Parser
                     }
                     break;
                 case DT_XML_Define.ParamType.IP_ADDR:
-                    if (DT_ValidationUtils.Str.IsIP(textBox.Text))
-                    {
-                        d = DT_ConvertUtils.IPStringToByte(textBox.Text);
-                        validation = d != null;
-                    }
+                    d = DT_ValidationUtils.Str.IsIP(textBox.Text) ? DT_ConvertUtils.IPStringToByte(textBox.Text) : null;
+                    validation = d != null;
                     break;
                 case DT_XML_Define.ParamType.MAC_ADDR:
                     if (DT_ValidationUtils.Str.IsMac(textBox.Text))
@@ -1132,7 +1133,11 @@ public class DT_XML_Parser
                     break;
             }
 
-            if (page.sectionFuncs[(int)control.controlProp.sectionIndex].hasMultipleData)
+            if (d == null)
+            {
+                // an invalid address leaves the data of the section as it was
+            }
+            else if (page.sectionFuncs[(int)control.controlProp.sectionIndex].hasMultipleData)
             {
                 Array.Copy(d, 0, page.sectionFuncs[(int)control.controlProp.sectionIndex].data, control.controlProp.dataPos, control.controlProp.dataLength);
             }
