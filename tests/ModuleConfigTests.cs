@@ -70,7 +70,8 @@ public class ModuleConfigTests : IDisposable
 
     static string Save(Form page, string message)
     {
-        All(page).OfType<Button>().First(b => b.Text == "Save settings" || b.Text == "Einstellungen speichern").PerformClick();
+        Button save = All(page).OfType<Button>().First(b => b.Text == "Save settings" || b.Text == "Einstellungen speichern");
+        Ui.Call(save, "OnClick", EventArgs.Empty);
         return Ui.WaitMessage(message);
     }
 

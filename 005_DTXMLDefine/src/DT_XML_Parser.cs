@@ -304,6 +304,8 @@ public class DT_XML_Parser
         var timer = new Stopwatch();
         timer.Start();
 
+        // runs on the save thread: the fields are marked through the thread of the page
+        DT_FormUtils.ThreadInvoke(panel, () => {
         foreach (Validation valid in listValidation)
         {
             foreach (Control control in panel.Controls)
@@ -338,6 +340,7 @@ public class DT_XML_Parser
                 }
             }
         }
+        });
 
         if (validUserInputs)
         {

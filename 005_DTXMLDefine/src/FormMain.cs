@@ -10,6 +10,10 @@ public class FormMain : Form
     // Name des Programms
     public const string PROGRAM_NAME = "Module Configuration";
 
+    // a page shows its scroll panel (85 + 400 px high) with the save button below in full
+    public const int PAGE_WIDTH = 800;
+    public const int PAGE_HEIGHT = 560;
+
     public const string MSG_ERROR_PAGE_DE = "Fehler: Die Einstellungen konnten nicht vom Modul gelesen werden.";
     public const string MSG_ERROR_PAGE_EN = "Error: The settings could not be read from the module.";
 
@@ -81,10 +85,10 @@ public class FormMain : Form
         if (e.Node.Tag == null) return;
 
         DT_XML_Parser.Language language = current_language == "de" ? DT_XML_Parser.Language.German : DT_XML_Parser.Language.English;
-        Form newPage = DT_XML_Parser.CreateFormFromXMLFile(module.MS_handle, (string)e.Node.Tag, language);
+        Form newPage = DT_XML_Parser.CreateFormFromXMLFile(module.MS_handle, (string)e.Node.Tag, language, PAGE_WIDTH, PAGE_HEIGHT);
         if (newPage == null)
         {
-            newPage = DT_XML_Parser.CreateFormWithText(e.Node.Text, language == DT_XML_Parser.Language.German ? MSG_ERROR_PAGE_DE : MSG_ERROR_PAGE_EN);
+            newPage = DT_XML_Parser.CreateFormWithText(e.Node.Text, language == DT_XML_Parser.Language.German ? MSG_ERROR_PAGE_DE : MSG_ERROR_PAGE_EN, PAGE_WIDTH, PAGE_HEIGHT);
         }
         ShowPage(newPage);
     }
