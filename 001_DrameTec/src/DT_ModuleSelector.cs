@@ -33,6 +33,7 @@ public partial class DT_ModuleSelector : Form
         public bool? gui_allowDELIBCommands;
         public bool? gui_allowAutoOpenIfOnlyOneModule;
         public bool? gui_mouseEnableRightClick;
+        public bool? gui_CANopenStickNoRegisterReroute;
 
         public bool? isEVNOLIOInternTest;
 

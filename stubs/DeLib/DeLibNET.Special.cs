@@ -13,7 +13,7 @@ namespace DeLib
         /// 3 off, 4 status 0 off / 1 on / 2 occurred); 0x0D = restart; 11 = 48-bit counter group
         /// (p1: 2 reset, 3 latch, p2 = first channel); 14 = rescan submodules; 15 = check module
         /// configuration; 0x10 with p1 = 2 = erase the EEPROM; 0xF0000001 with p1 = 1 = set module
-        /// number p2; 0xF0000004 = prepare submodule p1 for programming; 0xF0000005 = restart (debug
+        /// number p2; 0xF0000004 = prepare submodule p1 for programming (it enters its bootloader); 0xF0000005 = restart (debug
         /// channel). Failing commands return their error code.
         /// </summary>
         public static uint DapiSpecialCommand(uint handle, uint cmd, uint p1, uint p2, uint p3)
@@ -51,7 +51,11 @@ namespace DeLib
 
                     case 14:
                     case 15:
+                        return 0;
+
                     case 0xF0000004:
+                        if (p1 < m.submodules.Length && m.submodules[p1] != null)
+                            m.submodules[p1].inBootloader = true;
                         return 0;
 
                     case 0x10:
@@ -153,9 +157,16 @@ namespace DeLib
 
                     case 0xF0000014:
                     case 0xF0000015:
-                        // no submodules are simulated: every slot answers with an empty info block
+                        // an empty slot answers with an empty info block
                         if (buf1 != null)
+                        {
                             Array.Clear(buf1, 0, Math.Min(buf1.Length, cmd == 0xF0000014 ? 8 : 32));
+                            SimSubmodule sub = p1 < m.submodules.Length ? m.submodules[p1] : null;
+                            if (sub != null && cmd == 0xF0000014 && buf1.Length >= 8)
+                                sub.InfoSerial(buf1);
+                            else if (sub != null && buf1.Length >= 32)
+                                sub.InfoNet(buf1);
+                        }
                         return 0;
 
                     case 0xF0000010:

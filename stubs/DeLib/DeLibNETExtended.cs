@@ -13,9 +13,13 @@ namespace DeLib
         class ProgJob
         {
             public SimModule module;
-            public uint result;     // 0 running, 1 module not found, 2 file not found
+            public SimSubmodule sub;        // target 16 + n
+            public uint result;     // 0 running, 1 module not found, 2 file not found, 3 flash data error
             public uint percent;
             public string file;
+            public SimFlashFile image;
+            public int next;        // next data record to write
+            public bool debug;      // flags 0x8000: detailed text
         }
 
         static Dictionary<uint, ProgJob> progJobs = new Dictionary<uint, ProgJob>();
@@ -118,16 +122,25 @@ namespace DeLib
 
         // ---------------------------------------------------------------- programming
 
-        /// <summary>Starts programming file into module (target 0 main module, 16 + n submodule n).</summary>
+        /// <summary>
+        /// Starts programming file into module (target 0 main module, 16 + n submodule n); flags
+        /// 0x8000 gives a detailed text per step.
+        /// </summary>
         public static uint DapiProgDevice(uint moduleID, uint moduleNr, uint target, uint flags, string file, uint x)
         {
             ProgJob job = new ProgJob();
             job.file = file;
+            job.debug = (flags & 0x8000) != 0;
             job.module = DeLibSim.Resolve(moduleID, moduleNr);
-            if (job.module == null)
+            if (job.module != null && target >= 16)
+                job.sub = target - 16 < job.module.submodules.Length ? job.module.submodules[target - 16] : null;
+            string path = file == null ? null : File.Exists(file) ? file : file.Replace('\\', '/');
+            if (job.module == null || (target >= 16 && job.sub == null))
                 job.result = 1;
-            else if (file == null || !(File.Exists(file) || File.Exists(file.Replace('\\', '/'))))
+            else if (path == null || !File.Exists(path))
                 job.result = 2;
+            else if ((job.image = SimFlashFile.Read(path)) == null)
+                job.result = 3;
             lock (DeLibSim.sync)
             {
                 progJobs[nextProgHandle] = job;
@@ -135,7 +148,11 @@ namespace DeLib
             }
         }
 
-        /// <summary>One programming step: 0 while busy, 100 when done, 1 module not found, 2 file not found.</summary>
+        /// <summary>
+        /// One programming step (a tenth of the file's data records): 0 while busy, 100 when done
+        /// (the module then runs the firmware version the file carries), 1 module not found, 2 file
+        /// not found, 3 flash data error.
+        /// </summary>
         public static uint DapiProgDeviceNextState(uint progHandle, StringBuilder text, uint textCap, ref uint percent)
         {
             ProgJob job;
@@ -147,6 +164,10 @@ namespace DeLib
                     SetText(text, textCap, "Programming: illegal handle");
                     return 1;
                 }
+            }
+            if (job.result != 0)
+            {
+                lock (DeLibSim.sync) progJobs.Remove(progHandle);
             }
             if (job.result == 1)
             {
@@ -160,20 +181,46 @@ namespace DeLib
                 SetText(text, textCap, "Programming: file not found");
                 return 2;
             }
-            Thread.Sleep(100);
-            job.percent += 10;
-            percent = job.percent;
-            if (job.percent < 100)
+            if (job.result == 3)
             {
-                SetText(text, textCap, "Programming " + Path.GetFileName(job.file.Replace('\\', '/')) + " ... " + job.percent + "%");
+                SetText(text, textCap, "Programming: flash data error in " + job.file);
+                return 3;
+            }
+            Thread.Sleep(50);
+            int count = job.image.data.Count;
+            int first = job.next;
+            int bytes = 0;
+            job.next = Math.Min(count, job.next + (count + 9) / 10);
+            for (int i = first; i < job.next; i++) bytes += job.image.data[i].Length;
+            job.percent = (uint)(job.next * 100 / count);
+            percent = job.percent;
+            if (job.next < count)
+            {
+                if (job.debug)
+                    SetText(text, textCap, "Write 0x" + job.image.addresses[first].ToString("X4") + " - 0x"
+                        + (job.image.addresses[job.next - 1] + job.image.data[job.next - 1].Length - 1).ToString("X4")
+                        + " (" + bytes + " bytes) - " + job.percent + "%");
+                else
+                    SetText(text, textCap, "Programming " + Path.GetFileName(job.file.Replace('\\', '/')) + " ... " + job.percent + "%");
                 return 0;
             }
             lock (DeLibSim.sync)
             {
-                job.module.Restart();
+                if (job.sub != null)
+                {
+                    job.sub.firmware = job.image.version;
+                    job.sub.inBootloader = false;
+                }
+                else
+                {
+                    job.module.firmware = job.image.version;
+                    DeLibSim.SetFirmwareRegister(job.module);
+                    job.module.Restart();
+                }
+                job.module.SaveState();
                 progJobs.Remove(progHandle);
             }
-            SetText(text, textCap, "Programming finished");
+            SetText(text, textCap, "Programming finished - firmware " + job.image.version);
             return 100;
         }
 

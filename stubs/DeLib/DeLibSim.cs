@@ -55,6 +55,7 @@ namespace DeLib
         public long rtcOffset;
         public string programName = "";
         public Queue<byte> debugOut = new Queue<byte>();
+        public SimSubmodule[] submodules = new SimSubmodule[16];   // modules.txt subN=, see SimFlash.cs
 
         public bool IsETH { get { return interfaceType == 3; } }
 
@@ -127,6 +128,9 @@ namespace DeLib
                 try
                 {
                     if (key == "nr") nr = Convert.ToUInt32(val);
+                    else if (key == "firmware") firmware = val;
+                    else if (key.StartsWith("sub.") && submodules[Convert.ToInt32(key.Substring(4))] != null)
+                        submodules[Convert.ToInt32(key.Substring(4))].firmware = val;
                     else if (key == "mac") mac = val;
                     else if (key == "eeprom") Array.Copy(FromHex(val), eeprom, Math.Min(EEPROM_SIZE, val.Length / 2));
                     else if (key.StartsWith("dir.")) directories[key.Substring(4)] = FromHex(val);
@@ -147,6 +151,10 @@ namespace DeLib
             StringBuilder sb = new StringBuilder();
             sb.Append("nr=").Append(nr).Append('\n');
             sb.Append("mac=").Append(mac).Append('\n');
+            sb.Append("firmware=").Append(firmware).Append('\n');
+            for (int i = 0; i < submodules.Length; i++)
+                if (submodules[i] != null)
+                    sb.Append("sub.").Append(i).Append('=').Append(submodules[i].firmware).Append('\n');
             sb.Append("eeprom=").Append(ToHex(eeprom)).Append('\n');
             foreach (KeyValuePair<string, byte[]> d in directories)
                 sb.Append("dir.").Append(d.Key).Append('=').Append(ToHex(d.Value)).Append('\n');
@@ -283,6 +291,8 @@ namespace DeLib
                             m.registers[ParseUInt("0x" + key.Substring(4))] = (byte)ParseUInt(val);
                         else if (n > 0)
                             m.config[n] = ParseUInt(val);
+                        else if (key.StartsWith("sub"))
+                            m.submodules[Convert.ToInt32(key.Substring(3))] = SimSubmodule.Parse(val);
                         else
                             throw new FormatException("unknown key " + key);
                     }
@@ -290,6 +300,7 @@ namespace DeLib
                     SetFirmwareRegister(m);
                     m.stateFile = Path.Combine(stateDir, "module_" + m.id + "_" + m.nr + ".txt");
                     m.LoadState();
+                    SetFirmwareRegister(m);
                     m.Restart();
                     m.debugOut.Clear();
                     list.Add(m);
@@ -320,7 +331,7 @@ namespace DeLib
         }
 
         /// <summary>Firmware "X.YZ" as four ASCII digits at 0xFFF4..0xFFF7 (tens, ones, tenths, hundredths).</summary>
-        static void SetFirmwareRegister(SimModule m)
+        internal static void SetFirmwareRegister(SimModule m)
         {
             string[] parts = m.firmware.Split('.');
             string whole = parts[0].PadLeft(2, '0');
