@@ -294,10 +294,10 @@ public partial class Form1 : Form
             for (int il = 0; il != file_content.Length; il++)
             {
                 line = file_content[il];
+                if (line == "") continue;
                 filename = line.Split(';')[0];
-                revision_cfg = (string.Format(line.Split(';')[1], "0.00"));
-                revision_cfg = revision_cfg.Replace('.', ',');
-                if (float.TryParse(revision_cfg, out revision_cfg_float))
+                revision_cfg = line.Split(';')[1];
+                if (float.TryParse(revision_cfg, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out revision_cfg_float))
                 {
                     if (DT_MySQL.MySQLCheckRevisionExistByFileNameFirmware(filename, revision_cfg_float, ref foundInMySQL) == 0)
                     {
@@ -624,7 +624,6 @@ public partial class Form1 : Form
         submodule_newestFW[submodule_nr].Invoke((MethodInvoker)(() => submodule_newestFW[submodule_nr].Text = SubModuleFWNewest));
         submodule_Status[submodule_nr].Invoke((MethodInvoker)(() => submodule_Status[submodule_nr].Text = SubModuleStatus));
         submodule_flashButton[submodule_nr].Invoke((MethodInvoker)(() => submodule_flashButton[submodule_nr].Visible = SubModuleFlashButtonShow));
-        this.Invoke((MethodInvoker)(() => this.Text = SubModuleStatus));
         return 0;
     }
     void ProgressbarFlashSet(uint x)
@@ -862,7 +861,7 @@ public partial class Form1 : Form
                 return;
             }
 
-            flash_file_dir = deliDir + "\\" + EVNOLIO_PROGRAM_DIR + "\\" + EVNOLIO_DOWNLOAD_DIR;
+            flash_file_dir = Path.Combine(deliDir, EVNOLIO_PROGRAM_DIR, EVNOLIO_DOWNLOAD_DIR);
             if (!(System.IO.Directory.Exists(flash_file_dir)))
             {
                 System.IO.Directory.CreateDirectory(flash_file_dir);
@@ -873,9 +872,9 @@ public partial class Form1 : Form
                     return;
                 }
             }
-            string download_file = flash_file_dir + "\\" + FLASHER_FILE_NAME;
-            string program_dir = deliDir + "\\" + EVNOLIO_PROGRAM_DIR;
-            flash_file_dir = deliDir + "\\" + EVNOLIO_PROGRAM_DIR + "\\" + EVNOLIO_FLASH_FILE_DIR;
+            string download_file = Path.Combine(flash_file_dir, FLASHER_FILE_NAME);
+            string program_dir = Path.Combine(deliDir, EVNOLIO_PROGRAM_DIR);
+            flash_file_dir = Path.Combine(deliDir, EVNOLIO_PROGRAM_DIR, EVNOLIO_FLASH_FILE_DIR);
 
             wc_file_downloader.DownloadFileCompleted += delegate (object s, AsyncCompletedEventArgs a)
             {
@@ -896,14 +895,7 @@ public partial class Form1 : Form
                         string zipfile_date_and_time_unique = "";
                         try
                         {
-                            string date_str;
-                            string[] date_str_split;
-                            date_str = DateTime.Now.ToShortDateString();
-                            var time_str = DateTime.Now.ToShortTimeString();
-                            date_str_split = date_str.Split('.');
-                            zipfile_date_and_time_unique = date_str_split[2] + "." + date_str_split[1] + "." + date_str_split[0] + "_";
-                            date_str_split = time_str.Split(':');
-                            zipfile_date_and_time_unique = zipfile_date_and_time_unique + date_str_split[0] + "." + date_str_split[1];
+                            zipfile_date_and_time_unique = DateTime.Now.ToString("yyyy.MM.dd_HH.mm", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         catch (Exception)
                         {

@@ -18,8 +18,8 @@ static class ExitProbe
             timer.Tick += (s2, e2) =>
             {
                 timer.Stop();
-                formType.GetMethod(args[1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(form, new object[] { form, EventArgs.Empty });
+                MethodInfo handler = formType.GetMethod(args[1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                handler.Invoke(form, handler.GetParameters().Length == 0 ? null : new object[] { form, EventArgs.Empty });
             };
             timer.Start();
         };
