@@ -80,6 +80,7 @@ public class FlasherTests : IDisposable, IClassFixture<FlasherServers>
             File.Copy(f, Path.Combine(programs, "flash_files", Path.GetFileName(f)));
         Directory.SetCurrentDirectory(programs);
         form = new Form1();
+        form.Load += delegate { DT_FormUtils.CreateHandles(form); };   // as Program.Main does
         form.Show();
     }
 

@@ -216,14 +216,27 @@ public class DT_FormUtils
    {
     // Invoke runs the action synchronously on the UI thread. Callers that assign a captured local
     // inside the action can read it right after this returns.
-    if (c.InvokeRequired)
-     c.Invoke(method);
+    // A control without a window handle is reached through its parent (Mono would run the action
+    // on the calling thread and create the handle there).
+    Control target = c;
+    while (!target.IsHandleCreated && target.Parent != null) target = target.Parent;
+    if (target.InvokeRequired)
+     target.Invoke(method);
     else
      method();
    }
    catch (Exception)
    {
    }
+  }
+  //##################################################################################################
+  // Creates the window handles of the control and all controls in it on the calling (UI) thread, so
+  // that hidden controls shown later from worker threads are not bound to those threads (Mono).
+  public static void CreateHandles(Control c)
+  {
+   IntPtr handle = c.Handle;
+   foreach (Control child in c.Controls)
+    CreateHandles(child);
   }
   //##################################################################################################
   public static Control GetElementByName(Control form, string name)

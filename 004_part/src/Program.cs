@@ -11,6 +11,9 @@ static class Program
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.Run(new Form1());
+        Form1 form = new Form1();
+        // after Form1_Load has built its panels: their hidden controls get their handles on this thread
+        form.Load += delegate { DT_FormUtils.CreateHandles(form); };
+        Application.Run(form);
     }
 }
