@@ -102,7 +102,7 @@ public class FlasherTests : IDisposable, IClassFixture<FlasherServers>
         Assert.True(Ui.Pump(() => index() >= 0), "module list: no " + name);
         list.SelectedIndex = index();
         if (scans)
-            Assert.True(Ui.Pump(() => Get<Button>("button_flash_module").Enabled, 30000), "scan of " + name + " did not end");
+            Assert.True(Ui.Pump(() => Log.Contains("OpenModule with id") && Get<Button>("button_flash_module").Enabled, 30000), "scan of " + name + " did not end");
     }
 
     [Fact]
@@ -219,8 +219,22 @@ public class FlasherTests : IDisposable, IClassFixture<FlasherServers>
         InternalTestMode();
         Select("USB-uRO-SPI", false);
         Assert.NotNull(Ui.WaitMessage("Auto update Version to update.cfg", 30000));
-        Assert.Contains("net_cpu-eth-lc_fw.hex;1.31;", File.ReadAllLines(cfg));
+        Assert.True(Ui.Pump(() => File.ReadAllLines(cfg).Contains("net_cpu-eth-lc_fw.hex;1.31;")));
         Assert.Contains(servers.Mails("qa@vendor.example"), m => m.Contains("Flasher-UPDATES.CFG INFO") && m.Contains("updates.cfg               FW: 1.20"));
+    }
+
+    [Fact]
+    public void ProductionAsksBeforeRaisingUpdatesCfg()
+    {
+        string cfg = Path.Combine(programs, "flash_files", "updates.cfg");
+        File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("net_cpu-eth-lc_fw.hex;1.31;", "net_cpu-eth-lc_fw.hex;1.20;"));
+        FENLAVIA.is_EVNOLIOProduction = true;   // as the start switch DED7610LK does
+        Form1.module.MS_isEVNOLIOProduction = true;
+        Select("USB-uRO-SPI", false);
+        Assert.NotNull(Ui.WaitMessage("UPDATE Version to update.cfg?", 30000));
+        // the question is closed without "Yes": updates.cfg stays and the refusal is mailed
+        Assert.True(Ui.Pump(() => servers.Mails("qa@vendor.example").Any(m => m.Contains("Flasher-UPDATES.CFG BENUTZER SAGT NEIN"))));
+        Assert.Contains("net_cpu-eth-lc_fw.hex;1.20;", File.ReadAllLines(cfg));
     }
 
     [Fact]
