@@ -99,7 +99,8 @@ public class FlasherTests : IDisposable, IClassFixture<FlasherServers>
     {
         ListBox list = Form1.module.listBox_modules;
         Func<int> index = () => list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith(name + " ("));
-        Assert.True(Ui.Pump(() => index() >= 0), "module list: no " + name);
+        // the list is filled by the selector's search thread; a selection made while it runs is not taken
+        Assert.True(Ui.Pump(() => index() >= 0 && !DT_FormUtils.IsThreadActive(Ui.Get<System.Threading.Thread>(Form1.module, "thread"))), "module list: no " + name);
         list.SelectedIndex = index();
         if (scans)
             Assert.True(Ui.Pump(() => Log.Contains("OpenModule with id") && Get<Button>("button_flash_module").Enabled, 30000), "scan of " + name + " did not end");
@@ -177,6 +178,7 @@ public class FlasherTests : IDisposable, IClassFixture<FlasherServers>
         {
             new System.Threading.Thread(form.download_and_extract_flash_files).Start();
             Assert.NotNull(Ui.WaitMessage("Download and extract Flashfiles succesfully!", 30000));
+            Assert.True(Ui.Pump(() => Log.Contains("OpenModule with id: 0")), "no rescan after the download");
         }
         finally { http.Kill(); }
         Assert.True(File.Exists(Path.Combine(programs, "flash_files", "updates.cfg")));
