@@ -19,8 +19,9 @@ static class ExitProbe
             {
                 timer.Stop();
                 MethodInfo handler = formType.GetMethod(args[1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-                bool closing = handler.GetParameters()[1].ParameterType == typeof(FormClosingEventArgs);
-                handler.Invoke(form, new object[] { form, closing ? new FormClosingEventArgs(CloseReason.UserClosing, false) : EventArgs.Empty });
+                ParameterInfo[] parameters = handler.GetParameters();
+                bool closing = parameters.Length == 2 && parameters[1].ParameterType == typeof(FormClosingEventArgs);
+                handler.Invoke(form, parameters.Length == 0 ? null : new object[] { form, closing ? new FormClosingEventArgs(CloseReason.UserClosing, false) : EventArgs.Empty });
             };
             timer.Start();
         };
