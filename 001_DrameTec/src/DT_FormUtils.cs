@@ -229,6 +229,15 @@ public class DT_FormUtils
    }
   }
   //##################################################################################################
+  // Creates the window handles of the control and all controls in it on the calling (UI) thread, so
+  // that hidden controls shown later from worker threads are not bound to those threads (Mono).
+  public static void CreateHandles(Control c)
+  {
+   IntPtr handle = c.Handle;
+   foreach (Control child in c.Controls)
+    CreateHandles(child);
+  }
+  //##################################################################################################
   public static Control GetElementByName(Control form, string name)
   {
    foreach (Control control in GetAllControls(form))
