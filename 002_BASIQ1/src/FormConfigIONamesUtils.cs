@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 using System.Windows.Forms;
 using DeLib;
 
@@ -72,7 +73,7 @@ class FormConfigIONamesUtils
     /// This is read once, when the type is initialised. The CheckConfigSubModule overloads use
     /// their own handle parameter, which hides this field.
     /// </summary>
-    static uint handle = FormMain.module.handle;
+    static uint handle = FormMain.module.MS_handle;
 
     public static List<ModuleIO> CheckConfigSubModule(uint handle) { return CheckConfigSubModule(handle, null); }
 
@@ -314,5 +315,76 @@ class FormConfigIONamesUtils
             // are looped.
             loop_end = (uint)((channel_multiplier * max_ch_per_form) + (amount_ch & (max_ch_per_form - 1)));
         }
+    }
+    /// <summary>
+    /// Same as above for callers that keep the range in int fields (FormConfigIONames).
+    /// </summary>
+    public static void GetLoopValuesFromComboBox(ComboBox cb, uint amount_ch, uint max_ch_per_form, ref int loop_start, ref int loop_end)
+    {
+        uint start = 0, end = 0;
+        GetLoopValuesFromComboBox(cb, amount_ch, max_ch_per_form, ref start, ref end);
+        loop_start = (int)start;
+        loop_end = (int)end;
+    }
+
+    /// <summary>
+    /// The channel names are kept on the module, in its EE directory for IO names
+    /// (DT_EE_FILESYSTEM_DIR_TYPE_IO_NAMES, 1024 bytes), as text lines "io_key.channel=name".
+    /// </summary>
+    private const uint DIR_TYPE_IO_NAMES = 0x83;
+    private const uint DIR_TYPE_IO_NAMES_SIZE = 1024;
+
+    private static List<string> ModuleConfigRead(uint handle)
+    {
+        uint dummy = 0, len = 0;
+        byte[] data = new byte[DIR_TYPE_IO_NAMES_SIZE];
+        DeLibNET.DapiSpecialCommandExt(handle, 0xF0000011, 0, DIR_TYPE_IO_NAMES, 0, ref dummy, ref dummy, ref dummy,
+            data, DIR_TYPE_IO_NAMES_SIZE, new byte[0], 0, new byte[0], 0, ref len);
+        List<string> lines = new List<string>(Encoding.UTF8.GetString(data, 0, (int)Math.Min(len, DIR_TYPE_IO_NAMES_SIZE)).TrimEnd('\0').Split('\n'));
+        lines.RemoveAll(l => l == "");
+        return lines;
+    }
+
+    /// <summary>
+    /// Stores the name of one channel; an empty name removes it. Returns 1 (nothing written) when
+    /// the names no longer fit into the directory.
+    /// </summary>
+    public static uint ModuleConfigWrite(uint handle, string io_key, string name, uint channel)
+    {
+        uint dummy = 0;
+        string entry = io_key + "." + channel + "=";
+        List<string> lines = ModuleConfigRead(handle);
+        lines.RemoveAll(l => l.StartsWith(entry));
+        if (name != "") lines.Add(entry + name);
+
+        byte[] data = Encoding.UTF8.GetBytes(string.Join("\n", lines));
+        if (data.Length > DIR_TYPE_IO_NAMES_SIZE) return 1;
+        DeLibNET.DapiSpecialCommandExt(handle, 0xF0000012, 0, DIR_TYPE_IO_NAMES, 1, ref dummy, ref dummy, ref dummy,
+            data, (uint)data.Length, new byte[0], 0, new byte[0], 0, ref dummy);
+        return DELIB_UTILITIES.IsError() ? 1u : 0u;
+    }
+
+    /// <summary>
+    /// The stored name of a channel of the module open in FormMain, else "CH 01", "CH 02", ...
+    /// </summary>
+    public static string GetChannelName(uint io_type, uint channel)
+    {
+        string entry = GetIOTypeKey(io_type) + "." + channel + "=";
+        foreach (string line in ModuleConfigRead(FormMain.module.MS_handle))
+        {
+            if (line.StartsWith(entry)) return line.Substring(entry.Length);
+        }
+        return "CH " + (channel + 1).ToString("00");
+    }
+
+    /// <summary>
+    /// Display name of an io_type, as CheckConfigSubModule lists the types.
+    /// </summary>
+    public static string GetIOTypeName(uint io_type)
+    {
+        string[] names = { "Digital Input", "Digital Input Counter", "Digital Input Counter 48Bit", "Digital Input FF",
+            "Digital Output", "Digital Output with Timer", "Analog Input", "Analog Output", "PWM", "PT 100", "TTL IO",
+            "Pulse Generator", "Stepper" };
+        return io_type < names.Length ? names[io_type] : "";
     }
 }

@@ -538,6 +538,9 @@ public partial class FormMain : Form
                 break;
         }
 
+        // The names dialog is offered where the module has feature bit 0x1000 "Support Channel Names".
+        DT_FormUtils.SetControl(button_ConfigIONames, (module.MS_io_config.SW_Feature_1 & 0x1000) != 0);
+
         // Any built panel turns auto read/write on and picks index 3, 10 s. Setting SelectedIndex
         // raises comboBox_timeout_SelectedIndexChanged, so a timeout of 10 s is sent to the module
         // when the feature bits allow it.
@@ -756,6 +759,7 @@ public partial class FormMain : Form
         //calib:
         if (calibrationSignals != null) DT_FormUtils.ThreadInvoke(this, () => calibrationSignals.Close());
         if (calibrationControl != null) DT_FormUtils.ThreadInvoke(this, () => calibrationControl.Close());
+        if (moduleEEPROMConfiguration != null) DT_FormUtils.ThreadInvoke(this, () => moduleEEPROMConfiguration.Close());
         
         DT_FormUtils.ThreadInvoke(button_ConfigIONames, () => button_ConfigIONames.Visible = false);
 

@@ -508,7 +508,7 @@ public partial class FormStepperCharacteristics : Form
     /// <param name="e"></param>
     private void KeyPressEvent(object sender, KeyPressEventArgs e)
     {
-        if (e.KeyChar != 8 && e.KeyChar != ',')            // backspace & komma
+        if (e.KeyChar != 8)            // backspace
             if (!char.IsDigit(e.KeyChar))
         {
             // Setting Handled discards the key so the text box never receives it. The designer

@@ -139,6 +139,7 @@ public partial class FormConfigIONames : Form
         this.comboBox_ChannelArea.Name = "comboBox_ChannelArea";
         this.comboBox_ChannelArea.Size = new System.Drawing.Size(137, 21);
         this.comboBox_ChannelArea.TabIndex = 122;
+        this.comboBox_ChannelArea.SelectedIndexChanged += new System.EventHandler(this.comboBox_ChannelArea_SelectedIndexChanged);
         // 
         // label_Name0
         // 

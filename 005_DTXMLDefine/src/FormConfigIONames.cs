@@ -13,7 +13,7 @@ public partial class FormConfigIONames : Form
     {
         InitializeComponent();
 
-        this.moduleIOs = this.formConfigIONamesUtils.CheckConfigSubModule(handle, this.comboBox_io_type);
+        this.moduleIOs = FormConfigIONamesUtils.CheckConfigSubModule(handle, this.comboBox_io_type);
 
         // Initialize the combobox with index 0.
         this.comboBox_io_type.SelectedIndex = 0;
@@ -108,6 +108,18 @@ public partial class FormConfigIONames : Form
         FormConfigIONamesUtils.Showhideform(this, MAX_CH_PER_FORM, base_name, nmr_items, (uint) comboBox_ChannelArea.SelectedIndex);
         
         // Read the channelnames.
+        this.GetNames();
+    }
+
+    // Page combo event.
+    private void comboBox_ChannelArea_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        // Clearing the items on a type change selects no page.
+        if (this.comboBox_ChannelArea.SelectedIndex < 0) return;
+
+        uint nmr_items = this.moduleIOs[this.comboBox_io_type.SelectedIndex].amount_channel;
+        FormConfigIONamesUtils.GetLoopValuesFromComboBox(this.comboBox_ChannelArea, nmr_items, MAX_CH_PER_FORM, ref this.loop_start, ref this.loop_end);
+        FormConfigIONamesUtils.Showhideform(this, MAX_CH_PER_FORM, new string[] {"label_Name", "tb_ch_name_"}, nmr_items, (uint) comboBox_ChannelArea.SelectedIndex);
         this.GetNames();
     }
 

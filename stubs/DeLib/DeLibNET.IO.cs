@@ -2,8 +2,9 @@
 // and stepper settings of the simulated modules.
 //
 // Outputs latch and read back. Inputs are wired to the outputs of the same channel: a digital input
-// reads the digital output, an analog input reads the analog output (channels without an analog
-// output see a 0..10 V triangle of 10 s, shifted by 1 s per channel). A 48-bit counter counts
+// reads the digital output, an analog input reads the analog output (all of them, or the first n
+// with ad_loop=n in the module file; inputs not wired so see a 0..10 V triangle of 10 s, shifted by
+// 1 s per channel). A 48-bit counter counts
 // (channel + 1) * 100 pulses per second since its last reset.
 using System;
 
@@ -90,7 +91,7 @@ namespace DeLib
                 SimModule m = DeLibSim.Get(handle);
                 if (m == null || !ChannelCheck(ch, m.daVolt.Length))
                     return 0;
-                if (ch < m.config[5])
+                if (ch < m.config[5] && ch < m.adLoop)
                     return m.daVolt[ch];
                 long t = (Environment.TickCount + ch * 1000L) % 10000;
                 if (t < 0) t += 10000;
@@ -215,6 +216,8 @@ namespace DeLib
                         m.stepper[motor] = SimModule.StepperDefaults();
                         return 0;
                 }
+                uint moved;
+                if (StepperMotion(m, motor, cmd, par1, par2, out moved)) return moved;
                 DeLibSim.SetError(DeLibErrorCodes.DAPI_ERR_COMMAND_NOT_SUPPORTED, "stepper command 0x" + cmd.ToString("X") + " not supported");
                 return 0;
             }

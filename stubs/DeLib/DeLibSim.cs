@@ -30,6 +30,8 @@ namespace DeLib
         public string host = "";                // ETH only
         public uint[] config = new uint[18];    // DapiSpecialCommand(h,1,n) answers, n = 1..17
         public string stateFile;
+        public uint adLoop = uint.MaxValue;     // ad_loop=n: only analog outputs 0..n-1 wired to the inputs
+        public double pt100Ohm = 100;           // pt100_ohm=: resistance at the PT100 inputs
 
         // persistent state
         public byte[] eeprom = new byte[EEPROM_SIZE];
@@ -279,6 +281,10 @@ namespace DeLib
                         int n = Array.IndexOf(CONFIG_KEYS, key);
                         if (key == "host")
                             m.host = val;
+                        else if (key == "ad_loop")
+                            m.adLoop = ParseUInt(val);
+                        else if (key == "pt100_ohm")
+                            m.pt100Ohm = double.Parse(val, CultureInfo.InvariantCulture);
                         else if (key.StartsWith("reg_"))
                             m.registers[ParseUInt("0x" + key.Substring(4))] = (byte)ParseUInt(val);
                         else if (n > 0)
