@@ -225,8 +225,8 @@ public class CalibrationControl : Form
         this.CalibControl.Size = new Size(400, 300);
         this.CalibControl.Text = "Calibration Control";
 
-        this.AutoScaleDimensions = new SizeF(6F, 13F);
-        this.AutoScaleMode = AutoScaleMode.Font;
+        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
+        this.AutoScaleMode = AutoScaleMode.None;
         this.BackColor = SystemColors.Window;
         this.ClientSize = new Size(400, 300);
         this.Controls.Add(this.CalibControl);

@@ -168,7 +168,7 @@ public class FormAnalogIn_AD_PT100 : Form
         this.label_Namearea.Text = "Channel area";
 
         this.comboBox_ChannelArea.Font = font;
-        this.comboBox_ChannelArea.Location = new Point(87, 19);
+        this.comboBox_ChannelArea.Location = new Point(100, 19);
         this.comboBox_ChannelArea.Name = "comboBox_ChannelArea";
         this.comboBox_ChannelArea.Size = new Size(137, 21);
         this.comboBox_ChannelArea.SelectedIndexChanged += new EventHandler(this.comboBox_ChannelArea_SelectedIndexChanged);
@@ -189,8 +189,8 @@ public class FormAnalogIn_AD_PT100 : Form
         this.ADIn.Size = new Size(445, 290);
         this.ADIn.Text = "Analog Input";
 
-        this.AutoScaleDimensions = new SizeF(6F, 13F);
-        this.AutoScaleMode = AutoScaleMode.Font;
+        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
+        this.AutoScaleMode = AutoScaleMode.None;
         this.BackColor = SystemColors.Window;
         this.ClientSize = new Size(445, 290);
         this.Controls.Add(this.ADIn);

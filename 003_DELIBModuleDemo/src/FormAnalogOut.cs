@@ -25,6 +25,7 @@ public class FormAnalogOut : Form
     private Label[] arrayLabelNames = new Label[MAX_CH_PER_FORM];
     private TextBox[] arraytextBox_Volt = new TextBox[MAX_CH_PER_FORM];
     private Button[] arrayButton_Set = new Button[MAX_CH_PER_FORM];
+    private Label[] arrayLabelUnits = new Label[MAX_CH_PER_FORM];
 
     private uint handle;
     private DT.Log log;
@@ -100,6 +101,7 @@ public class FormAnalogOut : Form
                 arrayLabelNames[row].Visible = vis;
                 arraytextBox_Volt[row].Visible = vis;
                 arrayButton_Set[row].Visible = vis;
+                arrayLabelUnits[row].Visible = vis;
             });
         }
     }
@@ -150,7 +152,7 @@ public class FormAnalogOut : Form
         this.label_Namearea.Text = "Channel area";
 
         this.comboBox_ChannelArea.Font = font;
-        this.comboBox_ChannelArea.Location = new Point(87, 19);
+        this.comboBox_ChannelArea.Location = new Point(100, 19);
         this.comboBox_ChannelArea.Name = "comboBox_ChannelArea";
         this.comboBox_ChannelArea.Size = new Size(137, 21);
         this.comboBox_ChannelArea.SelectedIndexChanged += new EventHandler(this.comboBox_ChannelArea_SelectedIndexChanged);
@@ -164,8 +166,8 @@ public class FormAnalogOut : Form
             arraytextBox_Volt[i] = new TextBox { Font = font, Location = new Point(180, y), Name = "textBox_Volt" + i, Size = new Size(60, 20), Text = "0", TextAlign = HorizontalAlignment.Right };
             arrayButton_Set[i] = new Button { Font = font, Location = new Point(270, y - 2), Name = "button_Set" + i, Size = new Size(70, 23), Tag = i, Text = "Set", UseVisualStyleBackColor = true };
             arrayButton_Set[i].Click += new EventHandler(this.button_Set_Click);
-            Label unit = new Label { AutoSize = true, Font = font, Location = new Point(243, y + 3), Name = "label_unit_ch" + i, Text = "V" };
-            this.DAOut.Controls.AddRange(new Control[] { arrayLabelNames[i], arraytextBox_Volt[i], unit, arrayButton_Set[i] });
+            arrayLabelUnits[i] = new Label { AutoSize = true, Font = font, Location = new Point(243, y + 3), Name = "label_unit_ch" + i, Text = "V" };
+            this.DAOut.Controls.AddRange(new Control[] { arrayLabelNames[i], arraytextBox_Volt[i], arrayLabelUnits[i], arrayButton_Set[i] });
         }
         this.DAOut.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         this.DAOut.Location = new Point(0, 0);
@@ -173,8 +175,8 @@ public class FormAnalogOut : Form
         this.DAOut.Size = new Size(445, 290);
         this.DAOut.Text = "Analog Output";
 
-        this.AutoScaleDimensions = new SizeF(6F, 13F);
-        this.AutoScaleMode = AutoScaleMode.Font;
+        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
+        this.AutoScaleMode = AutoScaleMode.None;
         this.BackColor = SystemColors.Window;
         this.ClientSize = new Size(445, 290);
         this.Controls.Add(this.DAOut);

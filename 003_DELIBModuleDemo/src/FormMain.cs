@@ -437,7 +437,7 @@ public partial class FormMain : Form
                 {
                     DT_FormUtils.ThreadInvoke(tabControl_main, () => tabControl_main.TabPages.Add(tabPage_log));
                     // The shared log control goes back to the log page at full size.
-                    DT_FormUtils.CreateControl(panel_log, log, new Point(10, 10));
+                    DT_FormUtils.ThreadInvoke(tabControl_main, () => DT_FormUtils.CreateControl(panel_log, log, new Point(10, 10)));
                     log.SetWidthAndHeight(885, 500);
                 }
 
@@ -458,7 +458,7 @@ public partial class FormMain : Form
                     DT_FormUtils.ThreadInvoke(tabControl_main, () => tabControl_main.TabPages.Add(tabPage_calib));
                     // In the calibration and configuration modes, the shared log control moves
                     // into the calibration panel at a smaller size.
-                    DT_FormUtils.CreateControl(panel_calibration, log, new Point(523, 320));
+                    DT_FormUtils.ThreadInvoke(tabControl_main, () => DT_FormUtils.CreateControl(panel_calibration, log, new Point(523, 320)));
 
                     log.SetWidthAndHeight(377, 193);
                     DT_FormUtils.ThreadInvoke(tabControl_main, () => tabControl_main.SelectedTab = tabPage_calib);
@@ -477,7 +477,7 @@ public partial class FormMain : Form
                 if (!(tabControl_main.TabPages.Contains(tabPage_calib)))
                 {
                     DT_FormUtils.ThreadInvoke(tabControl_main, () => tabControl_main.TabPages.Add(tabPage_calib));
-                    DT_FormUtils.CreateControl(panel_calibration, log, new Point(523, 320));
+                    DT_FormUtils.ThreadInvoke(tabControl_main, () => DT_FormUtils.CreateControl(panel_calibration, log, new Point(523, 320)));
 
                     log.SetWidthAndHeight(377, 193);
                     DT_FormUtils.ThreadInvoke(tabControl_main, () => tabControl_main.SelectedTab = tabPage_calib);

@@ -102,8 +102,8 @@ public class FormWatchdog : Form
         this.Watchdog.Size = new Size(445, 290);
         this.Watchdog.Text = "Watchdog";
 
-        this.AutoScaleDimensions = new SizeF(6F, 13F);
-        this.AutoScaleMode = AutoScaleMode.Font;
+        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
+        this.AutoScaleMode = AutoScaleMode.None;
         this.BackColor = SystemColors.Window;
         this.ClientSize = new Size(445, 290);
         this.Controls.Add(this.Watchdog);

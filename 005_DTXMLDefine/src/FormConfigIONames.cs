@@ -17,6 +17,8 @@ public partial class FormConfigIONames : Form
 
         // Initialize the combobox with index 0.
         this.comboBox_io_type.SelectedIndex = 0;
+        // Once more when shown: before, every row reads as hidden, so none is hidden.
+        this.Shown += this.comboBox_io_type_SelectedIndexChanged;
     }
 
     #endregion
