@@ -84,9 +84,9 @@ public class FormWatchdog : Form
         Font font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
         this.Watchdog = new GroupBox();
-        this.button_enable = new Button { Font = font, Location = new Point(20, 30), Name = "button_enable", Size = new Size(120, 41), Text = "Enable\n(DapiWatchdogEnable)", UseVisualStyleBackColor = true };
-        this.button_disable = new Button { Font = font, Location = new Point(160, 30), Name = "button_disable", Size = new Size(120, 41), Text = "Disable\n(DapiWatchdogDisable)", UseVisualStyleBackColor = true };
-        this.button_retrigger = new Button { Font = font, Location = new Point(300, 30), Name = "button_retrigger", Size = new Size(125, 41), Text = "Retrigger\n(DapiWatchdogRetrigger)", UseVisualStyleBackColor = true };
+        this.button_enable = new Button { Font = font, Location = new Point(20, 30), Name = "button_enable", Size = new Size(120, 41), Text = "Enable", UseVisualStyleBackColor = true };
+        this.button_disable = new Button { Font = font, Location = new Point(160, 30), Name = "button_disable", Size = new Size(120, 41), Text = "Disable", UseVisualStyleBackColor = true };
+        this.button_retrigger = new Button { Font = font, Location = new Point(300, 30), Name = "button_retrigger", Size = new Size(125, 41), Text = "Retrigger", UseVisualStyleBackColor = true };
         this.label_status_name = new Label { AutoSize = true, Font = font, Location = new Point(20, 95), Name = "label_status_name", Text = "Status:" };
         this.label_status = new Label { AutoSize = true, Font = new Font(font, FontStyle.Bold), Location = new Point(80, 95), Name = "label_status", Text = "-" };
         this.button_enable.Click += new EventHandler(this.button_enable_Click);
