@@ -154,7 +154,7 @@ public class CanConfigTests : IDisposable
 
     [Theory]
     [InlineData(11u)] // plain CAN module: one EEPROM image
-    [InlineData(33u)] // STM2 type: three 64-byte slices
+    [InlineData(26u)] // STM2 type: three 64-byte slices
     public void ModuleSavesAndLoadsBack(uint id)
     {
         Select(id);
@@ -179,7 +179,7 @@ public class CanConfigTests : IDisposable
         Assert.NotNull(Ui.WaitMessage("is out of date"));
         Assert.Null(FindOpen<FormCanStatistic>());
 
-        Select(33); // firmware 1.60, counters 298, 23, 2
+        Select(26); // firmware 1.60, counters 298, 23, 2
         Ui.Call(form, "cANStatisitcToolStripMenuItem_Click", form, EventArgs.Empty);
         FormCanStatistic statistic = FindOpen<FormCanStatistic>();
         Assert.Equal(new[] { "298", "23", "2", "0", "0", "0" }, Array.ConvertAll(statistic.lbl_values, l => l.Text));
