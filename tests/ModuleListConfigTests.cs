@@ -46,6 +46,7 @@ public class ModuleListConfigTests : IDisposable
         List<uint> ids = Ui.Get<List<uint>>(selector, "module_id_list"), nrs = Ui.Get<List<uint>>(selector, "module_nr_list");
         int row = 0;
         while (ids[row] != id || nrs[row] != nr) row++;
+        selector.listBox_modules.TopIndex = row;
         Rectangle r = selector.listBox_modules.GetItemRectangle(row);
         Ui.Call(selector, "listBox_modules_MouseMove", selector.listBox_modules, new MouseEventArgs(MouseButtons.None, 0, r.X + 2, r.Y + 2, 0));
         Ui.Call(selector, "listBox_modules_MouseUp", selector.listBox_modules, new MouseEventArgs(MouseButtons.Right, 1, r.X + 2, r.Y + 2, 0));
