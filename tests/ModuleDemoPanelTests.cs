@@ -39,6 +39,9 @@ public class ModuleDemoPanelTests : IDisposable
         int index = -1;
         Assert.True(Ui.Pump(() => (index = FindItem(list, entry)) >= 0), "module " + entry + " not listed: " + string.Join("|", list.Items.Cast<object>()));
         list.SelectedIndex = index;
+        WaitPanel<T>(panel);
+        // the first selection builds the panels twice (left as it is): take the last ones
+        Ui.Pump(1500);
         return WaitPanel<T>(panel);
     }
 
@@ -162,18 +165,18 @@ public class ModuleDemoPanelTests : IDisposable
         DeLib.DeLibNET.DapiSpecialCommandExt(DemoForm.module.MS_handle, 0xF0000017, 2, 0, 0, ref d, ref d, ref d, cfg, 0, new byte[1], 0, new byte[1], 0, ref d);
 
         Label status = Ui.Get<Label>(wd, "label_status");
-        Assert.True(Ui.Pump(() => status.Text == "Disabled"));
+        Assert.True(Ui.Pump(() => status.Text == "Disabled"), "watchdog status: " + status.Text);
         Click(wd, "button_enable_Click", "button_enable");
-        Assert.True(Ui.Pump(() => status.Text == "Enabled"));
+        Assert.True(Ui.Pump(() => status.Text == "Enabled"), "watchdog status: " + status.Text);
         for (int i = 0; i < 5; i++)
         {
             Ui.Pump(500);
             Click(wd, "button_retrigger_Click", "button_retrigger");
         }
         Assert.Equal("Enabled", status.Text);
-        Assert.True(Ui.Pump(() => status.Text == "Timeout occurred"));
+        Assert.True(Ui.Pump(() => status.Text == "Timeout occurred"), "watchdog status: " + status.Text);
         Click(wd, "button_disable_Click", "button_disable");
-        Assert.True(Ui.Pump(() => status.Text == "Disabled"));
+        Assert.True(Ui.Pump(() => status.Text == "Disabled"), "watchdog status: " + status.Text);
     }
 
     [Fact]

@@ -18,6 +18,7 @@ public class WatchdogTests : IDisposable
 
     public void Dispose()
     {
+        Selector.MS_CloseModule();
         form.Hide();
     }
 
