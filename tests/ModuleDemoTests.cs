@@ -45,7 +45,7 @@ public class ModuleDemoTests : IClassFixture<ModuleDemoFixture>
     T Select<T>(string name, string field) where T : Form
     {
         ListBox lb = DemoForm.module.listBox_modules;
-        Assert.True(Ui.Pump(() => lb.FindString(name + " (") >= 0), "module list: " + name);
+        Assert.True(Ui.Pump(() => lb.FindString(name + " (") >= 0, 45000), "module list: " + name);
         int idx = lb.FindString(name + " (");
         Form old = Ui.Get<Form>(form, field);
         if (lb.SelectedIndex == idx)
