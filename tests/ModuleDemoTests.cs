@@ -17,6 +17,8 @@ public class ModuleDemoFixture : IDisposable
     public ModuleDemoFixture()
     {
         Ui.Init();
+        // the main loop's clock is static: a new form's loop would first sleep the time of the earlier ones
+        DemoForm.MainThreadTimerMS = 0;
         form = new DemoForm();
         form.Show();
     }
