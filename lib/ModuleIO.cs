@@ -6,6 +6,7 @@ public class ModuleIO
 {
 	public uint io_type;
 	public uint amount_channel;
+	public ModuleIO() { }
 	public ModuleIO(uint _io_type, uint _amount_channel)
 	{
 		io_type = _io_type;

@@ -1442,12 +1442,12 @@ public partial class FormMain : Form
 								mainThreadState = 2100;
 								break;
 							case 2:
-								cfg_registry.retry = (uint)DT_FormUtils.GetControlVal(formConfigUSB0.comboBox_usb_retry);
+								cfg_registry.retry = (uint)(int)DT_FormUtils.GetControlVal(formConfigUSB0.comboBox_usb_retry);
 								SaveConfigToRegistry(2);
 								EventTestCommunication(module.id, module.nr);
 								break;
 							case 3:
-								cfg_registry.retry = (uint)DT_FormUtils.GetControlVal(formConfigUSB0.comboBox_usb_retry);
+								cfg_registry.retry = (uint)(int)DT_FormUtils.GetControlVal(formConfigUSB0.comboBox_usb_retry);
 								SaveConfigToRegistry(2);
 								mainThreadState = 8000;
 								break;
@@ -2035,10 +2035,8 @@ public partial class FormMain : Form
 								break;
 
 							case 3:
-								// Wraps the channel by masking with count - 1. This gives a clean
-								// wrap only when the count is a power of two. E.g. 8 channels: 7 +
-								// 1 = 8 & 7 = 0.
-								current_ch = (current_ch + 1) & ((io.amount_channel - 1 & 0x07) + 1 - 1);
+								// Wraps the channel at the channel count. E.g. 6 channels: 5 + 1 = 0.
+								current_ch = (current_ch + 1) % ((io.amount_channel - 1 & 0x07) + 1);
 								mainThreadState = 9023;
 								break;
 						}
@@ -2221,27 +2219,26 @@ public partial class FormMain : Form
 					#region State: 9043 "Test: DELIB DA-Animation"
 					// Writes a rising pattern starting at the current channel, then wraps to the
 					// channels before it. E.g. 4 channels with current_ch 2: displays for channels
-					// 2, 3, 0, 1 show 1, 2, 3, 4. The volt call comes after the increment, so each
-					// channel gets one more than its display, e.g. 2, 3, 4, 5.
+					// 2, 3, 0, 1 show 1, 2, 3, 4, and each channel is set to the voltage it shows.
 					case 9043:
 						SetLabel(LABEL_TYPE.INFO, LocRM.GetString(proj_LocationKeys.ModuleTest.Info.TestDAProgress));
 
 						val = 1;
 						for (uint i = current_ch; i < (io.amount_channel - 1 & 0x07) + 1; i++)
 						{
-							formProgressTable.ioDisplay[(int)i].Value = (float)val++;
-							DeLibNET.DapiDASetVolt(module.handle, i, val);
+							formProgressTable.ioDisplay[(int)i].Value = (float)val;
+							DeLibNET.DapiDASetVolt(module.handle, i, val++);
 						}
 						for (uint i = 0; i < current_ch; i++)
 						{
-							formProgressTable.ioDisplay[(int)i].Value = (float)val++;
-							DeLibNET.DapiDASetVolt(module.handle, i, val);
+							formProgressTable.ioDisplay[(int)i].Value = (float)val;
+							DeLibNET.DapiDASetVolt(module.handle, i, val++);
 						}
 						mainThreadState++;
 						break;
 					#endregion
 					#region State: 9044 "Test: DELIB DA-Animation-Input"
-					// Continue rotates the pattern by one channel, with the same mask as the DO
+					// Continue rotates the pattern by one channel, with the same wrap as the DO
 					// test; Finish ends without resetting the outputs.
 					case 9044:
 						formProgressTable.TableSetActive(6, LocRM.GetString(proj_LocationKeys.ModuleTest.ProgressTable.InProgress), DT_ProgressTable.StyleMode.bold);
@@ -2258,7 +2255,7 @@ public partial class FormMain : Form
 								break;
 
 							case 3:
-								current_ch = (current_ch + 1) & ((io.amount_channel - 1 & 0x07) + 1 - 1);
+								current_ch = (current_ch + 1) % ((io.amount_channel - 1 & 0x07) + 1);
 
 								mainThreadState = 9043;
 								break;

@@ -1,5 +1,4 @@
-using DT;
-using DT_BCFunctions;
+using static DT_BCFunctions;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -12,13 +11,12 @@ using System.Windows.Forms;
 using static DeLib.DeLibNET;
 using static DeLib.DeLibNETExtended;
 using static DELIB_UTILITIES;
-using static DT.DT_ConvertUtils;
-using static DT.DT_EncryptionUtils;
-using static DT.DT_FormUtils;
-using static DT.DT_RegistryFunctions;
-using static DT.DT_ResourceUtils;
-using static DT.DT_StringUtils;
-using static DT.DT_TimeUtils;
+using static DT_ConvertUtils;
+using static DT_FormUtils;
+using static DT_RegistryFunctions;
+using static DT_StringUtils;
+using static DT_TimeUtils;
+using BASIQ1;
 
 public partial class FormMain : Form
 {
@@ -605,7 +603,7 @@ public partial class FormMain : Form
             try
             {
                 string pw_decrypted;
-                pw_decrypted = DT.DT_EncryptionUtils.Decrypt("ENCRYPTION_KEY_PLACEHOLDER", FormMain.cfg_registry.encryption_password);
+                pw_decrypted = DT_EncryptionUtils.Decrypt("ENCRYPTION_KEY_PLACEHOLDER", FormMain.cfg_registry.encryption_password);
                 // When decryption fails, the function returns early and the password text box is
                 // not updated, so it keeps whatever it showed before.
                 if (pw_decrypted == null)
@@ -885,13 +883,14 @@ public partial class FormMain : Form
     /// <returns></returns>
     public static List<uint> GetAvailableCOMPortList()
     {
-        // Port names are expected to look like "COMn". "COM2" yields 2, and a name without a
-        // number after the third character makes Convert throw.
+        // Port names look like "COMn" ("COM2" yields 2) or, under Mono, like "/dev/ttyS1": the
+        // number at the end, counted from 1 (COM2).
         string[] serialPortsText = SerialPort.GetPortNames();
         List<uint> serialPortsNumber = new List<uint>();
         for (int i = 0; i != serialPortsText.Length; i++)
         {
-            serialPortsNumber.Add(Convert.ToUInt32(serialPortsText[i].Substring(3)));
+            string nr = serialPortsText[i].Substring(serialPortsText[i].TrimEnd("0123456789".ToCharArray()).Length);
+            serialPortsNumber.Add(Convert.ToUInt32(nr) + (serialPortsText[i].StartsWith("COM") ? 0u : 1u));
         }
         return serialPortsNumber;
     }

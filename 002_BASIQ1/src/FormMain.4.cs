@@ -30,7 +30,8 @@ public partial class FormMain : Form
         CONFIG_ETH,
         CONFIG_SER,
         PROGRESS,
-        KILL_ALL_FORMS
+        KILL_ALL_FORMS,
+        PROGRESS_TABLE = PROGRESS, CONFIG_USB0 = CONFIG_USB, CONFIG_SER0 = CONFIG_SER
     }
 
     // ** MODULE CONFIGURATION ********************************************************************
@@ -167,6 +168,7 @@ public partial class FormMain : Form
         public uint state_ok;
         public uint state_error;
         public uint connection;
+        public Authentification() { }
         public Authentification(uint state_ok, uint state_error, uint connection) {
             this.enabled = true;
             this.state_ok = state_ok;
@@ -343,21 +345,6 @@ public partial class FormMain : Form
         DELIB  = 0,
         SAMPLES
     };
-
-    /// <summary>
-    /// These are the LoadLibraryEx bit flags; because of the Flags attribute they can be combined
-    /// with | and print as a list.
-    /// </summary>
-    [FlagsAttribute]
-    private enum LoadLibraryFlags : uint
-    {
-        DONT_RESOLVE_DLL_REFERENCES = 0x00000001,
-        LOAD_IGNORE_CODE_AUTHZ_LEVEL = 0x00000010,
-        LOAD_LIBRARY_AS_DATAFILE = 0x00000002,
-        LOAD_LIBRARY_AS_DATAFILE_EXCLUSIVE = 0x00000040,
-        LOAD_LIBRARY_AS_IMAGE_RESOURCE = 0x00000020,
-        LOAD_WITH_ALTERED_SEARCH_PATH = 0x00000008
-    }
 
     /// <summary>
     /// Cdecl makes a delegate built from a native function pointer use the convention in which the

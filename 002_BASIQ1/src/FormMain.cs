@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DeLib;
+using BASIQ1;
 
 public partial class FormMain : Form
 {
@@ -441,6 +442,7 @@ public partial class FormMain : Form
 		ctrlPosX += 250;
 		DT_FormUtils.CreateControl(this, button_smRight, new Point(ctrlPosX, 590));
 		ctrlPosX += 250;
+		DT_FormUtils.CreateControl(this, button_change_language, new Point(ctrlPosX, 590));
 		// The buttons only set key to 1, 2 or 3; the main thread reads and acts on it.
 		button_smLeft.Click += (s, ea) => key = 1;
 		button_smMid.Click += (s, ea) => key = 2;

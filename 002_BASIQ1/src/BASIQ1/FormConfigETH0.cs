@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using BASIQ1.GUITables;
 using System.Drawing;
-using BASIQ1.proj_constants;
-using proj_LocationKeys;
+using static proj_LocationKeys;
 
 namespace BASIQ1
 {

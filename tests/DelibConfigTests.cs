@@ -1,0 +1,167 @@
+// DELIB Configuration Utility (002): the wizard's jobs from the program's start on the DELIB stand-in.
+extern alias dcu;
+using System;
+using System.Windows.Forms;
+using Xunit;
+using DcuForm = dcu::FormMain;
+
+public class DelibConfigTests
+{
+    // One wizard for all tests: its worker thread runs on static state until the process ends.
+    static DcuForm form;
+
+    public DelibConfigTests()
+    {
+        Ui.Init();
+        if (form == null)
+        {
+            // CheckFileSystem looks for its files relative to the working directory
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            form = new DcuForm();
+            form.Show();
+        }
+        else
+        {
+            DcuForm.EventGUISetSMState(2100);
+        }
+        WaitState(2101);
+    }
+
+    static uint State { get { return Ui.Get<uint>(form, "mainThreadState"); } }
+    static T Get<T>(string field) { return Ui.Get<T>(form, field); }
+    static string Header { get { return Get<Label>("lbl_sm_header").Text; } }
+
+    static void WaitState(uint state)
+    {
+        Assert.True(Ui.Pump(() => State == state, 20000), "state " + State + ", expected " + state);
+    }
+
+    static void Press(uint key, uint nextState)
+    {
+        DcuForm.key = key;
+        WaitState(nextState);
+    }
+
+    // start page -> new module of the interface -> Continue
+    static void NewModule(uint interfaceType, uint nextState)
+    {
+        string[] radio = { null, "radioButton_CAN", "radioButton_USB", "radioButton_ETH", "radioButton_SER" };
+        Ui.Get<RadioButton>(DcuForm.formConfig0, radio[interfaceType]).Checked = true;
+        WaitState(2106);
+        Press(3, nextState);
+    }
+
+    // USB: the family tile of the module, Continue, the only module of that family is selected
+    static void ChooseUsbModule(uint id)
+    {
+        NewModule(2, 3496);
+        Get<ModuleSelectBox>("msb").ModuleID = id;
+        Press(3, 3505);
+        Assert.Equal(id, DcuForm.module.id);
+    }
+
+    static string OkText { get { return Ui.Get<Label>(form, "label_ok").Text; } }
+
+    [Fact]
+    public void StartPageAndLanguage()
+    {
+        Assert.Equal("Module selection", Header);
+        DT_Button language = Get<DT_Button>("button_change_language");
+        Assert.True(language.Visible && language.Parent == form, "language button not on the form");
+        Ui.Call(form, "button_change_language_Click", language, EventArgs.Empty);
+        Assert.True(Ui.Pump(() => Header == "Modulauswahl"), Header);
+        Assert.Equal("English", language.Text);
+        // the banner's flag toggles back
+        form.CallbackChangeLanguage();
+        Assert.True(Ui.Pump(() => Header == "Module selection"), Header);
+    }
+
+    [Fact]
+    public void UsbModuleNumberRetryTestAndContinue()
+    {
+        ChooseUsbModule(14);
+        uint oldNr = DcuForm.module.nr;
+        dcu::FormConfigUSB0 usb = DcuForm.formConfigUSB0;
+        usb.Invoke((Action)(() => usb.comboBox_module_nr_new.SelectedItem = "3"));
+        Ui.Call(usb, "button_set_module_nr_Click", usb.button_set_module_nr, EventArgs.Empty);
+        WaitState(3507);
+        WaitState(3505);
+        Assert.Equal(3u, DcuForm.module.nr);
+        Assert.Equal((3u << 16) | 14, DeLib.DeLibNET.DapiScanAllModulesAvailable(FindScanIndex(14)));
+
+        usb = DcuForm.formConfigUSB0;
+        usb.Invoke((Action)(() => usb.comboBox_usb_retry.SelectedIndex = 7));
+        DcuForm.key = 2;
+        Assert.True(Ui.Pump(() => OkText == "Communication test OK (firmware 1.10)"), OkText);
+        uint retry = 0;
+        Assert.Equal(0u, DT_RegistryFunctions.dt_registry_read_word(DcuForm.module.regkey, "Retry", ref retry));
+        Assert.Equal(7u, retry);
+        Press(3, 9001);
+    }
+
+    static uint FindScanIndex(uint id)
+    {
+        for (uint i = 1; i <= DeLib.DeLibNET.DapiScanAllModulesAvailable(0); i++)
+            if ((DeLib.DeLibNET.DapiScanAllModulesAvailable(i) & 0xFFFF) == id) return i;
+        return 0;
+    }
+
+    [Fact]
+    public void SerialComPortAndRetryAreSavedAndReadBack()
+    {
+        NewModule(4, 5711);
+        Get<ModuleSelectBox>("msb").ModuleID = 5;
+        Press(3, 5713);
+        DcuForm.EventGUISERComPortChanged(3);
+        DcuForm.EventGUISERRetryChanged(7);
+        // Test: no serial module answers
+        DcuForm.key = 2;
+        Assert.True(Ui.Pump(() => Get<Label>("label_error").Text == "Communication test failed"));
+        WaitState(5713);
+        Press(3, 9001);
+
+        Press(1, 2101);
+        NewModule(4, 5711);
+        Get<ModuleSelectBox>("msb").ModuleID = 5;
+        Press(3, 5713);
+        dcu::FormConfigSER0 ser = DcuForm.formConfigSER0;
+        Assert.True(Ui.Pump(() => ser.comboBox_comport.Text == "COM3" && ser.comboBox_retry.Text == "7"),
+                    ser.comboBox_comport.Text + " " + ser.comboBox_retry.Text);
+        // COM3 is not present on this machine
+        Assert.Equal("The stored COM port 3 is not present.", Get<Label>("label_error").Text);
+    }
+
+    [Fact]
+    public void ModuleTestShowsTheModulesIO()
+    {
+        ChooseUsbModule(24);
+        Press(3, 9001);
+        Press(3, 9014);             // opened, firmware and I/O read; module info? no
+        Press(1, 9022);
+        Press(3, 9024);             // DO running light: channel 0
+        uint h = DcuForm.module.handle;
+        Assert.Equal(1u, DeLib.DeLibNET.DapiDIGet8(h, 0));
+        Press(3, 9024);
+        Assert.Equal(2u, DeLib.DeLibNET.DapiDIGet8(h, 0));
+        Press(2, 9032);             // DO finished (outputs off), DI view
+        Assert.Equal(0u, DeLib.DeLibNET.DapiDIGet8(h, 0));
+        Press(3, 9033);
+        Press(3, 9042);
+        Press(3, 9044);             // DA pattern: channel 0 = 1 V, channel 1 = 2 V
+        dcu::DT_ProgressTable table = DcuForm.formProgressTable;
+        Assert.Equal(1f, table.ioDisplay[0].Value);
+        Assert.Equal(1f, DeLib.DeLibNET.DapiADGetVolt(h, 0));
+        Assert.Equal(2f, DeLib.DeLibNET.DapiADGetVolt(h, 1));
+        Press(3, 9044);             // rotated: channel 1 = 1 V, channel 0 = 2 V
+        Assert.Equal(2f, DeLib.DeLibNET.DapiADGetVolt(h, 0));
+        Assert.Equal(1f, DeLib.DeLibNET.DapiADGetVolt(h, 1));
+        Press(2, 9052);
+        Press(3, 9053);             // AD view
+        Press(3, 9081);
+        Assert.Equal("The module test was successful.", OkText);
+        Press(3, 10001);            // final screen with its link
+        LinkLabel link = Get<LinkLabel>("linkLabel");
+        Assert.True(link.Visible);
+        Assert.Equal("http://www.vendor.example/delib", link.Text);
+    }
+}
