@@ -19,6 +19,8 @@ public class DelibConfigTests
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             form = new DcuForm();
             form.Show();
+            // the worker is a foreground thread; the test host must be able to end
+            Ui.Get<System.Threading.Thread>(form, "mainThread").IsBackground = true;
         }
         else
         {
@@ -39,6 +41,9 @@ public class DelibConfigTests
     static void Press(uint key, uint nextState)
     {
         DcuForm.key = key;
+        // the worker takes the key in its next pass; the state may already be the next one
+        Assert.True(Ui.Pump(() => DcuForm.key == 0), "key " + key + " not taken in state " + State);
+        Ui.Pump(50);
         WaitState(nextState);
     }
 
@@ -68,6 +73,9 @@ public class DelibConfigTests
         Assert.Equal("Module selection", Header);
         DT_Button language = Get<DT_Button>("button_change_language");
         Assert.True(language.Visible && language.Parent == form, "language button not on the form");
+        // the toggle reads the UI thread's culture: xunit gives each test the thread's first
+        // culture back, the program's UI thread keeps the English that Load chose
+        System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
         Ui.Call(form, "button_change_language_Click", language, EventArgs.Empty);
         Assert.True(Ui.Pump(() => Header == "Modulauswahl"), Header);
         Assert.Equal("English", language.Text);
@@ -112,23 +120,25 @@ public class DelibConfigTests
         NewModule(4, 5711);
         Get<ModuleSelectBox>("msb").ModuleID = 5;
         Press(3, 5713);
-        DcuForm.EventGUISERComPortChanged(3);
-        DcuForm.EventGUISERRetryChanged(7);
-        // Test: no serial module answers
-        DcuForm.key = 2;
-        Assert.True(Ui.Pump(() => Get<Label>("label_error").Text == "Communication test failed"));
-        WaitState(5713);
-        Press(3, 9001);
+        // the module number preset by 5712 reads the stored port and retry in the worker's next pass
+        Assert.True(Ui.Pump(() => DcuForm.eventActionList.Count == 0));
+        Ui.Pump(100);
+        dcu::FormConfigSER0 ser = DcuForm.formConfigSER0;
+        // entry 0 is "disabled", then the machine's ports (/dev/ttyS0 = COM1)
+        Assert.True(ser.comboBox_comport.Items.Count > 1, "no serial port on this machine");
+        string port = (string)ser.comboBox_comport.Items[1];
+        ser.Invoke((Action)(() => { ser.comboBox_comport.SelectedIndex = 1; ser.comboBox_retry.SelectedItem = "7"; }));
+        Press(2, 5713);             // Test: the stand-in's serial module answers
+        Assert.True(Ui.Pump(() => OkText == "Communication test OK (firmware 1.10)"), OkText);
+        Press(3, 9001);             // saved, module test
 
         Press(1, 2101);
         NewModule(4, 5711);
         Get<ModuleSelectBox>("msb").ModuleID = 5;
         Press(3, 5713);
-        dcu::FormConfigSER0 ser = DcuForm.formConfigSER0;
-        Assert.True(Ui.Pump(() => ser.comboBox_comport.Text == "COM3" && ser.comboBox_retry.Text == "7"),
+        ser = DcuForm.formConfigSER0;
+        Assert.True(Ui.Pump(() => ser.comboBox_comport.Text == port && ser.comboBox_retry.Text == "7"),
                     ser.comboBox_comport.Text + " " + ser.comboBox_retry.Text);
-        // COM3 is not present on this machine
-        Assert.Equal("The stored COM port 3 is not present.", Get<Label>("label_error").Text);
     }
 
     [Fact]

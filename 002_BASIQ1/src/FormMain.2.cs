@@ -41,7 +41,8 @@ public partial class FormMain : Form
 			do
 			{
 				//Events.
-				eventActionList.ForEach(Event => Event.action());
+				// An action may queue another (a combo box it sets raises its changed event).
+				for (int ev = 0; ev < eventActionList.Count; ev++) eventActionList[ev].action();
 				// Clear after running the whole list, so actions queued by GUI threads run exactly
 				// once, in this thread, before the state switch sees them.
 				eventActionList.Clear();

@@ -325,7 +325,7 @@ public partial class FormMain : Form
                 break;
         }
         Thread.CurrentThread.CurrentUICulture = mainThread.CurrentUICulture;
-        mainThreadState = go_to_state;
+        HandCultureToWorker(go_to_state);
     }
     
     /* BC = Board Control Software */

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 
 /// <summary>
@@ -19,6 +20,20 @@ public partial class FormMain : Form
 	public enum eventState
 	{
 		Patient_Details
+	}
+
+	/// <summary>
+	/// Mono sets the calling thread's culture when another thread's CurrentUICulture is set, so
+	/// the worker takes the chosen culture itself before it draws the given state.
+	/// </summary>
+	private static void HandCultureToWorker(uint go_to_state)
+	{
+		System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+		eventActionList.Add(new EventAction(null, () =>
+		{
+			Thread.CurrentThread.CurrentUICulture = culture;
+			mainThreadState = go_to_state;
+		}));
 	}
 
 	/// <summary>

@@ -466,6 +466,7 @@ public partial class FormMain : Form
 			});
 
 		eventActionList = new List<EventAction>();
+		HandCultureToWorker(mainThreadState);
 		
 
 		// tool topNavi
@@ -536,7 +537,7 @@ public partial class FormMain : Form
 		Thread.CurrentThread.CurrentUICulture = mainThread.CurrentUICulture;
 		// Going back to state 2100 makes the state machine rebuild the start screen in the new
 		// language.
-		mainThreadState = 2100; 
+		HandCultureToWorker(2100);
 	}
 
 
