@@ -142,6 +142,35 @@ public class DelibConfigTests
     }
 
     [Fact]
+    public void ExistingModuleIsChosenFromTheList()
+    {
+        ListBox list = Ui.Get<DT_ModuleSelector>(form, "moduleSelector").listBox_modules;
+        Assert.True(Ui.Pump(() => list.FindString("USB-DIO-8") >= 0, 30000), "USB-DIO-8 not listed");
+        list.SelectedIndex = list.FindString("USB-DIO-8");
+        WaitState(2106);
+        Assert.False(DcuForm.module.newcfg);
+        Press(3, 3505);
+        Assert.Equal(14u, DcuForm.module.id);
+    }
+
+    [Fact]
+    public void CanFamilyConfiguredOverUsbIsSentToTheUsbPage()
+    {
+        NewModule(1, 5711);
+        Get<ModuleSelectBox>("msb").ModuleID = 24;
+        Press(3, 5715);
+        Assert.StartsWith("USB-RELAIS-II is also connected by USB", Get<Label>("label_error").Text);
+        Press(3, 3505);
+        Assert.Equal(24u, DcuForm.module.id);
+    }
+
+    [Fact]
+    public void ClosingTheWindowEndsTheProgram()
+    {
+        Assert.Equal(0, Ui.RunProbe("delib-configuration-utility_x64.exe", "FormMain_FormClosing"));
+    }
+
+    [Fact]
     public void ModuleTestShowsTheModulesIO()
     {
         ChooseUsbModule(24);
