@@ -7,6 +7,7 @@ using DcuForm = dcu::FormMain;
 
 public class DelibConfigTests
 {
+
     // One wizard for all tests: its worker thread runs on static state until the process ends.
     static DcuForm form;
 
@@ -162,6 +163,18 @@ public class DelibConfigTests
         Assert.StartsWith("USB-RELAIS-II is also connected by USB", Get<Label>("label_error").Text);
         Press(3, 3505);
         Assert.Equal(24u, DcuForm.module.id);
+    }
+
+    [Fact]
+    public void MissingSatelliteIsToldAndTheProgramEnds()
+    {
+        string dir = System.IO.Path.Combine(Ui.StateDir, "no-de");
+        System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "delib_config_files", "en"));
+        foreach (string file in new[] { "delib-configuration-utility_x64.exe.config", "delib_config_files/en/delib-configuration-utility_x64.resources.dll" })
+            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), System.IO.Path.Combine(dir, file), true);
+        Assert.Equal(0, Ui.RunProbe("delib-configuration-utility_x64.exe", "", 30000, dir));
+        string shown = Ui.ProbeOutput.Result;
+        Assert.Contains("following files are missing:\ndelib_config_files/de/delib-configuration-utility_x64.resources.dll", shown);
     }
 
     [Fact]
