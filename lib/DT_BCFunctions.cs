@@ -52,6 +52,7 @@ public class DT_BCFunctions
         // 8: MAC address, 12 hex digits (DT_SetMAC)
         public const UInt32 BCM_PARAM_TCP_ENCRYPT_MODE = 9;
         public const UInt32 BCM_PARAM_CURRENT_TCP_CONFIG = 10;  // bytes, see ETHDeviceConfig.SetDeviceConfig
+        public const UInt32 BCM_PARAM_TCP_PORT = 11;            // TCP server port as decimal text
     }
 
     /// <summary>

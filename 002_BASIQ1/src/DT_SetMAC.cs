@@ -172,12 +172,12 @@ public class DT_SetMAC : Form
                 break;
             case 2:
                 result = DT_BCFunctions.evnolio_bc_set_string_parameter(eth_device.Network.mac, 8, new_mac);
-                if (result != 0 || (DELIB_UTILITIES.IsErrorWithoutMessage() || result != 0x202))
+                if ((result != 0 && result != 0x202) || DELIB_UTILITIES.IsErrorWithoutMessage())
                 {
                     return result;
                 }
                 result = DT_BCFunctions.evnolio_bc_eth0_config(eth_device.Network.mac);
-                if (result != 0 || (DELIB_UTILITIES.IsErrorWithoutMessage() || result != 0x202))
+                if ((result != 0 && result != 0x202) || DELIB_UTILITIES.IsErrorWithoutMessage())
                 {
                     return result;
                 }

@@ -72,7 +72,7 @@ namespace DeLib
             return DeLibSim.Open(m, false);
         }
 
-        /// <summary>Opens the Ethernet module whose host is s.address (port, timeout and encryption are not checked).</summary>
+        /// <summary>Opens the Ethernet module whose host is s.address (port and timeout are not checked; encryption: DeLibNET.ETH.cs).</summary>
         public static uint DapiOpenModuleEx(uint moduleID, uint moduleNr, DAPI_OPENMODULEEX_STRUCT s, uint flags)
         {
             SimModule m = DeLibSim.ResolveHost(s.address);
@@ -82,6 +82,8 @@ namespace DeLib
                     "no module answers at " + s.address + ":" + s.portno);
                 return 0;
             }
+            if (!EncryptionAccepted(m, s))
+                return 0;
             return DeLibSim.Open(m, false);
         }
 

@@ -156,9 +156,10 @@ namespace DeLib
         }
 
         // [0-3] IP, [4-7] net mask, [8-11] gateway, [13] 1 = DHCP, [14] config mode (bit 0 set: DIP
-        // switch 1 off), [16-17] TCP port, [18-23] 0
+        // switch 1 off), [16-17] TCP port (parameter 11, default 9912), [18-23] 0
         static string CurrentTcpConfig(NetState s)
         {
+            string value;
             byte[] cfg = new byte[24];
             for (int i = 0; i < 3; i++)
             {
@@ -168,8 +169,10 @@ namespace DeLib
             }
             cfg[13] = (byte)(s.current["6"] == "1" ? 1 : 0);
             cfg[14] = 0x01;
-            cfg[16] = 9912 >> 8;
-            cfg[17] = 9912 & 0xFF;
+            uint port;
+            if (!s.current.TryGetValue("11", out value) || !uint.TryParse(value, out port)) port = 9912;
+            cfg[16] = (byte)(port >> 8);
+            cfg[17] = (byte)(port & 0xFF);
             return BitConverter.ToString(cfg).Replace("-", "");
         }
 

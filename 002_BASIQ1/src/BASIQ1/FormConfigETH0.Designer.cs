@@ -484,6 +484,7 @@ namespace BASIQ1
             this.button_dip_test.Size = new System.Drawing.Size(71, 23);
             this.button_dip_test.TabIndex = 15;
             this.button_dip_test.Text = "DIP Test";
+            this.button_dip_test.Click += new System.EventHandler(this.button_dip_test_Click);
             this.button_dip_test.UseVisualStyleBackColor = true;
             // 
             // button_show_device_config

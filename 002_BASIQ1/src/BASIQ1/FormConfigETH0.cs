@@ -12,10 +12,10 @@ namespace BASIQ1
         public const int TAB_ETH_SCAN = 0;
         /// <summary>
         /// These are tab indexes. They match the order in which the designer adds the pages (scan,
-        /// config, intern, ionames), before the constructor removes the intern page.
+        /// config, intern, ionames), after the constructor removes the intern page.
         /// </summary>
         public const int TAB_ETH_CONFIG = 1;
-        public const int TAB_ETH_IO_NAME = 3;
+        public const int TAB_ETH_IO_NAME = 2;
 
         /// <summary>
         /// One menu instance is reused for every right click on the device grid.
