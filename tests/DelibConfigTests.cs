@@ -7,7 +7,6 @@ using DcuForm = dcu::FormMain;
 
 public class DelibConfigTests
 {
-
     // One wizard for all tests: its worker thread runs on static state until the process ends.
     static DcuForm form;
 
