@@ -21,7 +21,7 @@ public class DelibConfigEthTests
         form = (DcuForm)shared.GetValue(null);
         if (form == null)
         {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = Ui.Dir;
             form = new DcuForm();
             form.Show();
             Ui.Get<System.Threading.Thread>(form, "mainThread").IsBackground = true;

@@ -16,7 +16,7 @@ public class DelibConfigTests
         if (form == null)
         {
             // CheckFileSystem looks for its files relative to the working directory
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = Ui.Dir;
             form = new DcuForm();
             form.Show();
             // the worker is a foreground thread; the test host must be able to end
@@ -170,7 +170,7 @@ public class DelibConfigTests
         string dir = System.IO.Path.Combine(Ui.StateDir, "no-de");
         System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "delib_config_files", "en"));
         foreach (string file in new[] { "delib-configuration-utility_x64.exe.config", "delib_config_files/en/delib-configuration-utility_x64.resources.dll" })
-            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), System.IO.Path.Combine(dir, file), true);
+            System.IO.File.Copy(System.IO.Path.Combine(Ui.Dir, file), System.IO.Path.Combine(dir, file), true);
         Assert.Equal(0, Ui.RunProbe("delib-configuration-utility_x64.exe", "", 30000, dir));
         string shown = Ui.ProbeOutput.Result;
         Assert.Contains("following files are missing:\ndelib_config_files/de/delib-configuration-utility_x64.resources.dll", shown);
