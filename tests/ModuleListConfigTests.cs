@@ -155,7 +155,7 @@ public class ModuleListConfigTests : IDisposable
         FormDelibConfig_ETH eth = RightClickConfig<FormDelibConfig_ETH>(31, 0);
         ListBox list = Ui.Get<ListBox>(eth, "lb_eth_scan");
         Click(eth, "GUICLICK_btn_eth_find_and_configure_Click");
-        Assert.True(Ui.Pump(() => list.Items.Count == 3));
+        Assert.True(Ui.Pump(() => list.Items.Count == 4));
         int row = list.FindString("MAC: 00:C0:D5:00:00:31");
         Assert.Contains("IP: 192.0.2.31 (LAN-uRO-SPI)", (string)list.Items[row]);
 
@@ -167,7 +167,7 @@ public class ModuleListConfigTests : IDisposable
         mask.Text = "255.255.0.0";
         Click(eth, "GUICLICK_btn_eth_scan_write_new_value_Click");
         Assert.NotNull(Ui.WaitMessage("Configuration has been saved successfully!"));
-        Assert.True(Ui.Pump(() => list.Items.Count == 3 && list.FindString("MAC: 00:C0:D5:00:00:31") >= 0 &&
+        Assert.True(Ui.Pump(() => list.Items.Count == 4 && list.FindString("MAC: 00:C0:D5:00:00:31") >= 0 &&
                                   ((string)list.Items[list.FindString("MAC: 00:C0:D5:00:00:31")]).EndsWith("Board-Name: LAB-31")));
         Ui.Pump(1500);
         lock (Ui.Messages) Assert.DoesNotContain(FormDelibConfig.MSG_ERROR_NO_MODULE_SELECTED, Ui.Messages);
