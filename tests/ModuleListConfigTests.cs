@@ -155,6 +155,7 @@ public class ModuleListConfigTests : IDisposable
         FormDelibConfig_ETH eth = RightClickConfig<FormDelibConfig_ETH>(31, 0);
         ListBox list = Ui.Get<ListBox>(eth, "lb_eth_scan");
         Click(eth, "GUICLICK_btn_eth_find_and_configure_Click");
+        // the stand-in's four Ethernet modules (modules.txt)
         Assert.True(Ui.Pump(() => list.Items.Count == 4));
         int row = list.FindString("MAC: 00:C0:D5:00:00:31");
         Assert.Contains("IP: 192.0.2.31 (LAN-uRO-SPI)", (string)list.Items[row]);
