@@ -215,8 +215,10 @@ public class ModuleDemoTests : IClassFixture<ModuleDemoFixture>
         Digital digitalIn = Ui.Get<Digital>(form, "formDigitalIn");
         Digital flipFlop = Ui.Get<Digital>(form, "formDigitalInFF");
         bool ffSeen = false;
+        // the flip-flop shows for one poll only: two polls may be drawn within one pump step
+        Box(flipFlop, 3).CheckedChanged += (s, e) => ffSeen |= Box(flipFlop, 3).Checked;
         Switch(digitalOut, 3, true);
-        Assert.True(Ui.Pump(() => (ffSeen |= Box(flipFlop, 3).Checked) && Box(digitalIn, 3).Checked), "input and flip-flop");
+        Assert.True(Ui.Pump(() => ffSeen && Box(digitalIn, 3).Checked), "input and flip-flop");
         Assert.Equal(8u, DeLibNET.DapiDOReadback32(Handle, 0) & 8u);
         Ui.Pump(500);
         Assert.True(Box(digitalOut, 3).Checked, "output read back");
