@@ -143,6 +143,18 @@ public class FlasherTests : IDisposable, IClassFixture<FlasherServers>
     }
 
     [Fact]
+    public void SubmoduleOneHundredthOlderThanUpdatesCfgBlinks()
+    {
+        // the flash file of submodule 0 carries 1.04 (updates.cfg: 1.05)
+        string hex = Path.Combine(programs, "flash_files", "net-dev-o8-r8_fw.hex");
+        File.WriteAllText(hex, File.ReadAllText(hex).Replace(":10103000303500EC58AF99284B9035392BAF2E3E08", ":10103000303400EC58AF99284B9035392BAF2E3E09"));
+        Select("USB-NET-BUS");
+        Ui.Call(form, "button_flash_submodule_Click", Get<Button>("button_flash_submodule0"), EventArgs.Empty);
+        Assert.True(Ui.Pump(() => Text("label_submodule0_fw_current") == "FW-Ver 1.04", 30000), Log);
+        Assert.True(Get<bool[]>("global_submodule_newestFWIsBlinking")[0]);
+    }
+
+    [Fact]
     public void FlashAllSubmodules()
     {
         Select("RO-SER-IO");

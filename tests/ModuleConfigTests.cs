@@ -99,10 +99,21 @@ public class ModuleConfigTests : IDisposable
     }
 
     [Fact]
+    public void ScanLeavesNoTreeOfTheClosedModule()
+    {
+        Select(ETH_MODULE);
+        Ui.Call(Ui.Get<Button>(ConfigForm.module, "button_RescanAllModules"), "OnClick", EventArgs.Empty);
+        Assert.True(Ui.Pump(() => ConfigForm.module.MS_moduleID == 0 && ConfigForm.module.listBox_modules.Items.Count > 0));
+        Ui.Pump(500);
+        Assert.Empty(Tree.Nodes);
+    }
+
+    [Fact]
     public void NetworkAndSerialSettingsReadBackAfterReselect()
     {
         Select(ETH_MODULE);
         Form net = Open("Network settings");
+        Assert.Matches("^00:C0:D5(:[0-9A-F]{2}){3}$", El<TextBox>(net, 6).Text);   // the module's MAC
         El<TextBox>(net, 1).Text = "plant-7";
         El<TextBox>(net, 10).Text = "10.0.0.5";
         El<TextBox>(net, 16).Text = "8080";

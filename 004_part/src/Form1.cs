@@ -596,7 +596,7 @@ public partial class Form1 : Form
             panel_submodules.Invoke((MethodInvoker)(() => panel_submodules.Visible = true));
 
             // Webpage-Info, blink if firmware is too old!
-            if ((int)(sub_info.FirmwareCurrent * 100) < (int)(fw_updates_cfg * 100))
+            if ((int)Math.Round(sub_info.FirmwareCurrent * 100) < (int)Math.Round(fw_updates_cfg * 100))
             {
                 global_submodule_newestFWIsBlinking[submodule_nr] = true;
             }

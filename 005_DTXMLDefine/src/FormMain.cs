@@ -59,7 +59,7 @@ public class FormMain : Form
     }
 
     /// <param name="index">
-    ///  1 = module selection starts (the page of the old module goes)
+    ///  1 = module selection or scan starts (the page and the tree of the old module go)
     ///  2 = module selection ended (the tree of the selected module is built)
     /// </param>
     public void Callback(int index)
@@ -68,6 +68,7 @@ public class FormMain : Form
         {
             case 1:
                 DT_FormUtils.ThreadInvoke(this, () => ShowPage(null));
+                DMC_Main.DMC_ClearModuleConfig();
                 break;
             case 2:
                 DMC_Main.DMC_ClearModuleConfig();

@@ -2,6 +2,7 @@
 // DapiSpecialCommandExt of the simulated modules (configuration, timeout, EEPROM image, EE
 // directories, program name, submodule info, MAC, RTC, address mode).
 using System;
+using System.Linq;
 
 namespace DeLib
 {
@@ -138,7 +139,10 @@ namespace DeLib
                         return 0;
 
                     case 0xF0000011:
-                        if (!m.directories.TryGetValue(dirKey, out data))
+                        // directory 128 of the module itself is its MAC address, the one its broadcast answers give
+                        if (dirKey == "0.128")
+                            data = BitConverter.GetBytes(Convert.ToUInt64(m.mac, 16)).Take(6).Reverse().ToArray();
+                        else if (!m.directories.TryGetValue(dirKey, out data))
                             data = new byte[0];
                         DeLibSim.PutBytes(data, buf3, len3);
                         r4 = DeLibSim.PutBytes(data, buf1, 0);
