@@ -227,6 +227,8 @@ public class DT_Banner : Form
         constructor.formMain.Controls.Add(this);
         this.Show();
         this.BringToFront();
+        // Under Mono the designer's order (first added = in front) is lost when the handles are made, so it is set again.
+        for (int i = 0; i < Controls.Count; i++) Controls[Controls.Count - 1].BringToFront();
     }
     /// <summary>
     /// Positions controls for the four combinations of large banner and progress bar style, then

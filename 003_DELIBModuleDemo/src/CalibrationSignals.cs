@@ -168,8 +168,8 @@ public class CalibrationSignals : Form
         this.CalibSignals.Size = new Size(490, 300);
         this.CalibSignals.Text = "Calibration Signals";
 
-        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
-        this.AutoScaleMode = AutoScaleMode.None;
+        this.AutoScaleDimensions = new SizeF(6F, 13F);
+        this.AutoScaleMode = AutoScaleMode.Font;
         this.BackColor = SystemColors.Window;
         this.ClientSize = new Size(490, 300);
         this.Controls.Add(this.CalibSignals);

@@ -179,8 +179,8 @@ public class ModuleEEPROMConfiguration : Form
         this.EEPROMConfiguration.Size = new Size(400, 300);
         this.EEPROMConfiguration.Text = "Module EEPROM Configuration";
 
-        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
-        this.AutoScaleMode = AutoScaleMode.None;
+        this.AutoScaleDimensions = new SizeF(6F, 13F);
+        this.AutoScaleMode = AutoScaleMode.Font;
         this.BackColor = SystemColors.Window;
         this.ClientSize = new Size(400, 300);
         this.Controls.Add(this.EEPROMConfiguration);
