@@ -6,8 +6,8 @@
  *    (min/max over 10 s), with the deviation,
  *  - PT100: the 100 ohm and the 300 ohm reference measured at every PT100 input (the operator
  *    connects each and presses Next), and the gain and offset that map the readings onto them.
- * CalibrationSignals does the measuring; the results go to the log. Runs in SubformTask on the main
- * form's worker thread; the buttons only queue EventAction entries.
+ * CalibrationSignals does the measuring; the results go to the log. A FormIOPanel without channel
+ * area: the buttons only queue EventAction entries, the state machine steps after them every 100 ms.
  */
 using DeLib;
 using DELIB_Module_Demo;
@@ -16,20 +16,15 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-public class CalibrationControl : Form
+public class CalibrationControl : FormIOPanel
 {
-    public const int SUBFORMTASK_EVENT_TIMER_MS = 100;
     public const float DA_TEST_VOLT = 5.0F;
     /// <summary>
     /// Analog mode written before the test voltage, the value 002's module test sets.
     /// </summary>
     public const uint DA_MODE = 64;
 
-    private uint handle;
-    private DT.Log log;
-    private DT.Module module;
     private CalibrationSignals calibrationSignals;
-    public List<EventAction> EventActionList;
 
     /// <summary>
     /// Operating mode value, 2 (calibration) or 3 (development).
@@ -42,7 +37,6 @@ public class CalibrationControl : Form
     private double[] r300;
     private List<uint> comboVal_MeasureMode = new List<uint>();
 
-    private GroupBox CalibControl;
     private Label label_measure_mode;
     private ComboBox comboBox_MeasureMode;
     private Button button_start;
@@ -50,23 +44,19 @@ public class CalibrationControl : Form
     private Label label_state;
 
     public CalibrationControl(DT.Module _module, DT.Log _log, uint _operatingMode)
+        : base(_module, _log, "Calibration Control",
+               (_operatingMode == OperatingMode.Development) ? "Calibration Control (Entwicklung Messen)" : "Calibration Control (Produktion Abgleichen)",
+               new Size(400, 300))
     {
         InitializeComponent();
 
-        module = _module;
-        log = _log;
         operatingMode = _operatingMode;
-        handle = module.MS_handle;
-
-        EventActionList = new List<EventAction>();
 
         DT_FormUtils.ControlAndList_Clear(comboBox_MeasureMode, ref comboVal_MeasureMode);
         DT_FormUtils.ControlAndList_Add(comboBox_MeasureMode, "AD min/max", ref comboVal_MeasureMode, MeasureMode.AD);
         DT_FormUtils.ControlAndList_Add(comboBox_MeasureMode, "DA", ref comboVal_MeasureMode, MeasureMode.DA);
         DT_FormUtils.ControlAndList_Add(comboBox_MeasureMode, "PT100 100/300 Ohm", ref comboVal_MeasureMode, MeasureMode.PT100);
         DT_FormUtils.ControlAndList_SetIndex(comboBox_MeasureMode, comboVal_MeasureMode, MeasureMode.AD);
-
-        CalibControl.Text = (operatingMode == OperatingMode.Development) ? "Calibration Control (Entwicklung Messen)" : "Calibration Control (Produktion Abgleichen)";
     }
 
     public void SetCalibrationSignalsReference(CalibrationSignals _calibrationSignals)
@@ -74,17 +64,9 @@ public class CalibrationControl : Form
         calibrationSignals = _calibrationSignals;
     }
 
-    public void SubformTask()
+    protected override void SubFormTaskMeasure()
     {
-        if (FormMain.MainThreadTimerMS % SUBFORMTASK_EVENT_TIMER_MS == 0)
-        {
-            for (int i = 0; i != EventActionList.Count; i++)
-            {
-                EventActionList[i].action();
-            }
-            EventActionList.Clear();
-            StateMachine();
-        }
+        StateMachine();
     }
 
     private void SetState(uint state, string text)
@@ -195,11 +177,11 @@ public class CalibrationControl : Form
     private void button_start_Click(object sender, EventArgs e)
     {
         uint mode = DT_FormUtils.ControlAndList_GetIndex(comboBox_MeasureMode, comboVal_MeasureMode);
-        EventActionList.Add(new EventAction(sender as Control, () => { measureMode = mode; sm_state = Calib_sm_state.CHAN_Set; }));
+        Queue(sender, () => { measureMode = mode; sm_state = Calib_sm_state.CHAN_Set; });
     }
     private void button_next_Click(object sender, EventArgs e)
     {
-        EventActionList.Add(new EventAction(sender as Control, () => eventNext = true));
+        Queue(sender, () => eventNext = true);
     }
     //ENDOF EVENT-SECTION
 
@@ -207,7 +189,6 @@ public class CalibrationControl : Form
     {
         Font font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
-        this.CalibControl = new GroupBox();
         this.label_measure_mode = new Label { AutoSize = true, Font = font, Location = new Point(12, 28), Name = "label_measure_mode", Text = "Measure" };
         this.comboBox_MeasureMode = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Font = font, Location = new Point(80, 24), Name = "comboBox_MeasureMode", Size = new Size(150, 21) };
         this.button_start = new Button { Font = font, Location = new Point(250, 22), Name = "button_start", Size = new Size(130, 25), Text = "Start", UseVisualStyleBackColor = true };
@@ -215,26 +196,9 @@ public class CalibrationControl : Form
         this.label_state = new Label { Font = new Font(font, FontStyle.Bold), Location = new Point(12, 100), Name = "label_state", Size = new Size(370, 60), Text = "Ready" };
         this.button_start.Click += new EventHandler(this.button_start_Click);
         this.button_next.Click += new EventHandler(this.button_next_Click);
-        this.CalibControl.SuspendLayout();
-        this.SuspendLayout();
-
-        this.CalibControl.Controls.AddRange(new Control[] { label_measure_mode, comboBox_MeasureMode, button_start, button_next, label_state });
-        this.CalibControl.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        this.CalibControl.Location = new Point(0, 0);
-        this.CalibControl.Name = "CalibControl";
-        this.CalibControl.Size = new Size(400, 300);
-        this.CalibControl.Text = "Calibration Control";
+        this.groupBox.Controls.AddRange(new Control[] { label_measure_mode, comboBox_MeasureMode, button_start, button_next, label_state });
 
         // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
         this.AutoScaleMode = AutoScaleMode.None;
-        this.BackColor = SystemColors.Window;
-        this.ClientSize = new Size(400, 300);
-        this.Controls.Add(this.CalibControl);
-        this.FormBorderStyle = FormBorderStyle.None;
-        this.Name = "CalibrationControl";
-        this.Text = "Calibration Control";
-        this.CalibControl.ResumeLayout(false);
-        this.CalibControl.PerformLayout();
-        this.ResumeLayout(false);
     }
 }

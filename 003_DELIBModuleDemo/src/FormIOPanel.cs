@@ -1,10 +1,11 @@
 /*
- * Common part of the sample panels for digital I/O, digital input counters, PWM outputs and pulse
- * generators, built after FormDICounter48Bit: a borderless form of DT.SIZE_SUB_FORM holding one
- * group box with a channel area combo. Control events never touch the hardware: they only queue
- * EventAction entries. FormMain's worker thread calls SubformTask, which runs that queue and then
- * polls the channels of the selected area (SubFormTaskMeasure of the panel). GUI access from there
- * goes through DT_FormUtils.ThreadInvoke, DELIB errors go to the log.
+ * Common part of the sample panels (digital I/O, counters, PWM, pulse generator, analog, PT100,
+ * stepper, watchdog) and of the calibration control, built after FormDICounter48Bit: a borderless
+ * form holding one group box, for the I/O panels of DT.SIZE_SUB_FORM with a channel area combo.
+ * Control events never touch the hardware: they only queue EventAction entries. FormMain's worker
+ * thread calls SubformTask, which runs that queue and then polls the module (SubFormTaskMeasure of
+ * the panel, every measureTimerMS). GUI access from there goes through DT_FormUtils.ThreadInvoke,
+ * DELIB errors go to the log.
  */
 using System;
 using System.Collections.Generic;
@@ -22,6 +23,8 @@ public class FormIOPanel : Form
     protected DT.Log log;
     protected DT.Module module;
     public List<EventAction> EventActionList = new List<EventAction>();
+    /// <summary>Interval of SubFormTaskMeasure in ms, a multiple of FormMain's 100 ms steps.</summary>
+    protected int measureTimerMS = SUBFORMTASK_MEASURE_TIMER_MS;
 
     protected uint cfgChannelCount;
     protected uint cfgChannelStart;
@@ -36,31 +39,38 @@ public class FormIOPanel : Form
     /// <summary>Controls of each channel of an area; the first one shows the channel name.</summary>
     protected Control[][] channelControls;
 
-    protected FormIOPanel(DT.Module _module, DT.Log _log, uint _channel_count, uint ioType, uint chPerForm, string title)
+    /// <summary>A panel of the given size without channel area; the group box is titled groupTitle.</summary>
+    protected FormIOPanel(DT.Module _module, DT.Log _log, string title, string groupTitle, Size size)
     {
         module = _module;
         log = _log;
         handle = module.MS_handle;
+
+        groupBox = new GroupBox();
+        groupBox.Location = new Point(0, 0);
+        groupBox.Size = size;
+        groupBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
+        groupBox.Text = groupTitle;
+
+        BackColor = SystemColors.Window;
+        ClientSize = size;
+        FormBorderStyle = FormBorderStyle.None;
+        Text = title;
+        Controls.Add(groupBox);
+    }
+
+    protected FormIOPanel(DT.Module _module, DT.Log _log, uint _channel_count, uint ioType, uint chPerForm, string title)
+        : this(_module, _log, title, title + " (CH " + _channel_count + ")", new Size(445, 290))
+    {
         cfgChannelCount = _channel_count;
         cfgIOType = ioType;
         cfgChPerForm = chPerForm;
         channelControls = new Control[chPerForm][];
 
-        groupBox = new GroupBox();
-        groupBox.Location = new Point(0, 0);
-        groupBox.Size = new Size(445, 290);
-        groupBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
-        groupBox.Text = title + " (CH " + cfgChannelCount + ")";
         AddControl(new Label(), "Channel area", 8, 23, 78);
         comboBox_ChannelArea = AddControl(new ComboBox(), "", 87, 19, 137);
         comboBox_ChannelArea.DropDownStyle = ComboBoxStyle.DropDownList;
         comboBox_ChannelArea.SelectedIndexChanged += comboBox_ChannelArea_SelectedIndexChanged;
-
-        BackColor = SystemColors.Window;
-        ClientSize = new Size(445, 290);
-        FormBorderStyle = FormBorderStyle.None;
-        Text = title;
-        Controls.Add(groupBox);
     }
 
     /// <summary>Adds a control with regular font to the group box.</summary>
@@ -96,13 +106,18 @@ public class FormIOPanel : Form
             }
             EventActionList.Clear();
         }
-        if (FormMain.MainThreadTimerMS % SUBFORMTASK_MEASURE_TIMER_MS == 0)
+        if (FormMain.MainThreadTimerMS % measureTimerMS == 0)
         {
             SubFormTaskMeasure();
         }
     }
 
     protected virtual void SubFormTaskMeasure()
+    {
+    }
+
+    /// <summary>Runs for each row of a newly chosen channel area before its name and visibility are set.</summary>
+    protected virtual void EventSetChannelRow(uint row, uint channel, bool visible)
     {
     }
 
@@ -113,6 +128,7 @@ public class FormIOPanel : Form
 
         for (uint i = 0; i < cfgChPerForm; i++)
         {
+            EventSetChannelRow(i, i + cfgChannelStart, i < cfgLoopEnd);
             string name = FormConfigIONamesUtils.GetChannelName(cfgIOType, i + cfgChannelStart);
             bool vis = i < cfgLoopEnd;
             Control[] row = channelControls[i];

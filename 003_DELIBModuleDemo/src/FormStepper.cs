@@ -1,22 +1,17 @@
 /*
  * Drives the stepper motors of a module, one selected motor at a time: go to a position, run with a
  * speed, stop, go to the reference switch, and shows position and status. The characteristics of the
- * motor are set in FormStepperCharacteristics, which the "Characteristics" button opens. As in
- * FormDICounter48Bit, control events only queue EventAction entries, and SubformTask (the main form's
- * worker thread) runs them and polls the motor.
+ * motor are set in FormStepperCharacteristics, which the "Characteristics" button opens. A
+ * FormIOPanel without channel area: the motor is polled every 200 ms.
  */
 using DeLib;
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-public class FormStepper : Form
+public class FormStepper : FormIOPanel
 {
     public const string MSG_ERROR_NUMBER = "Error: not a number: ";
-
-    public const int SUBFORMTASK_EVENT_TIMER_MS = 100;
-    public const int SUBFORMTASK_MEASURE_TIMER_MS = 200;
 
     // DapiStepperCommand commands (FormStepperCharacteristics uses 1, 0xC0000002 and 21..33)
     public const uint STEPPER_CMD_GO_POSITION = 2;
@@ -29,18 +24,12 @@ public class FormStepper : Form
     public const uint STEPPER_STATUS_RUNNING = 0x01;
     public const uint STEPPER_STATUS_REFERENCED = 0x02;
 
-    private uint handle;
-    private DT.Log log;
-    private DT.Module module;
-    public List<EventAction> EventActionList;
-
     private uint cfgMotorCount;
     /// <summary>
     /// The motor the controls act on (index of comboBox_motor).
     /// </summary>
     private uint motor;
 
-    private GroupBox Stepper;
     private Label label_motor;
     private ComboBox comboBox_motor;
     private Label label_position;
@@ -59,15 +48,12 @@ public class FormStepper : Form
     private Label label_status;
 
     public FormStepper(DT.Module _module, DT.Log _log, uint _motor_count)
+        : base(_module, _log, "Stepper", "Stepper (Motors " + _motor_count + ")", new Size(445, 290))
     {
         InitializeComponent();
 
-        module = _module;
-        log = _log;
         cfgMotorCount = _motor_count;
-        handle = module.MS_handle;
-
-        EventActionList = new List<EventAction>();
+        measureTimerMS = 200;
 
         for (uint i = 0; i < cfgMotorCount; i++)
         {
@@ -76,28 +62,10 @@ public class FormStepper : Form
         }
         DT_FormUtils.ThreadInvoke(comboBox_motor, () => comboBox_motor.SelectedIndex = 0);
 
-        Stepper.Text = "Stepper (Motors " + cfgMotorCount + ")";
-
         Size = DT.SIZE_SUB_FORM;
     }
 
-    public void SubformTask()
-    {
-        if (FormMain.MainThreadTimerMS % SUBFORMTASK_EVENT_TIMER_MS == 0)
-        {
-            for (int i = 0; i != EventActionList.Count; i++)
-            {
-                EventActionList[i].action();
-            }
-            EventActionList.Clear();
-        }
-        if (FormMain.MainThreadTimerMS % SUBFORMTASK_MEASURE_TIMER_MS == 0)
-        {
-            SubFormTaskMeasure();
-        }
-    }
-
-    private void SubFormTaskMeasure()
+    protected override void SubFormTaskMeasure()
     {
         int position = (int)DeLibNET.DapiStepperCommand(handle, motor, STEPPER_CMD_GET_POSITION, 0, 0, 0, 0);
         DELIB_UTILITIES.IsErrorLog(log.AddText);
@@ -131,26 +99,26 @@ public class FormStepper : Form
     private void comboBox_motor_SelectedIndexChanged(object sender, EventArgs e)
     {
         uint m = (uint)comboBox_motor.SelectedIndex;
-        EventActionList.Add(new EventAction(sender as Control, () => motor = m));
+        Queue(sender, () => motor = m);
     }
     private void button_go_position_Click(object sender, EventArgs e)
     {
         string text = textBox_position.Text;
-        EventActionList.Add(new EventAction(sender as Control, () => EventStepperCommand(STEPPER_CMD_GO_POSITION, text, 0)));
+        Queue(sender, () => EventStepperCommand(STEPPER_CMD_GO_POSITION, text, 0));
     }
     private void button_go_speed_Click(object sender, EventArgs e)
     {
         string text = textBox_speed.Text;
         uint direction = (uint)comboBox_direction.SelectedIndex;
-        EventActionList.Add(new EventAction(sender as Control, () => EventStepperCommand(STEPPER_CMD_GO_SPEED, text, direction)));
+        Queue(sender, () => EventStepperCommand(STEPPER_CMD_GO_SPEED, text, direction));
     }
     private void button_stop_Click(object sender, EventArgs e)
     {
-        EventActionList.Add(new EventAction(sender as Control, () => EventStepperCommand(STEPPER_CMD_STOP, null, 0)));
+        Queue(sender, () => EventStepperCommand(STEPPER_CMD_STOP, null, 0));
     }
     private void button_go_reference_Click(object sender, EventArgs e)
     {
-        EventActionList.Add(new EventAction(sender as Control, () => EventStepperCommand(STEPPER_CMD_GO_REFSWITCH, null, 0)));
+        Queue(sender, () => EventStepperCommand(STEPPER_CMD_GO_REFSWITCH, null, 0));
     }
     private void button_characteristics_Click(object sender, EventArgs e)
     {
@@ -163,7 +131,6 @@ public class FormStepper : Form
     {
         Font font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
-        this.Stepper = new GroupBox();
         this.label_motor = new Label { AutoSize = true, Font = font, Location = new Point(12, 23), Name = "label_motor", Text = "Motor" };
         this.comboBox_motor = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Font = font, Location = new Point(100, 19), Name = "comboBox_motor", Size = new Size(137, 21) };
         this.button_characteristics = new Button { Font = font, Location = new Point(300, 17), Name = "button_characteristics", Size = new Size(125, 25), Text = "Characteristics...", UseVisualStyleBackColor = true };
@@ -188,28 +155,11 @@ public class FormStepper : Form
         this.button_go_speed.Click += new EventHandler(this.button_go_speed_Click);
         this.button_stop.Click += new EventHandler(this.button_stop_Click);
         this.button_go_reference.Click += new EventHandler(this.button_go_reference_Click);
-        this.Stepper.SuspendLayout();
-        this.SuspendLayout();
-
-        this.Stepper.Controls.AddRange(new Control[] { label_motor, comboBox_motor, button_characteristics, label_position, textBox_position,
+        this.groupBox.Controls.AddRange(new Control[] { label_motor, comboBox_motor, button_characteristics, label_position, textBox_position,
             button_go_position, label_speed, textBox_speed, comboBox_direction, button_go_speed, button_stop, button_go_reference,
             label_actual_position_name, label_actual_position, label_status_name, label_status });
-        this.Stepper.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        this.Stepper.Location = new Point(0, 0);
-        this.Stepper.Name = "Stepper";
-        this.Stepper.Size = new Size(445, 290);
-        this.Stepper.Text = "Stepper";
 
         // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
         this.AutoScaleMode = AutoScaleMode.None;
-        this.BackColor = SystemColors.Window;
-        this.ClientSize = new Size(445, 290);
-        this.Controls.Add(this.Stepper);
-        this.FormBorderStyle = FormBorderStyle.None;
-        this.Name = "FormStepper";
-        this.Text = "Stepper";
-        this.Stepper.ResumeLayout(false);
-        this.Stepper.PerformLayout();
-        this.ResumeLayout(false);
     }
 }

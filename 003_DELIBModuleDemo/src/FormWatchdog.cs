@@ -1,31 +1,21 @@
 /*
  * Enables, disables and retriggers the watchdog of a USB watchdog stick (module ID 13) and shows its
- * status. As in FormDICounter48Bit, the buttons only queue EventAction entries, and SubformTask (the
- * main form's worker thread) runs them and polls the status. The timeout and the relay states the
- * stick goes to are its EEPROM configuration (Watchdog Configuration Utility).
+ * status. A FormIOPanel without channel area: the buttons queue their command, the status is polled
+ * every 500 ms. The timeout and the relay states the stick goes to are its EEPROM configuration
+ * (Watchdog Configuration Utility).
  */
 using DeLib;
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-public class FormWatchdog : Form
+public class FormWatchdog : FormIOPanel
 {
-    public const int SUBFORMTASK_EVENT_TIMER_MS = 100;
-    public const int SUBFORMTASK_MEASURE_TIMER_MS = 500;
-
     /// <summary>
     /// Texts of the status values 0, 1 and 2 of DapiWatchdogGetStatus.
     /// </summary>
     private static readonly string[] STATUS_TEXT = { "Disabled", "Enabled", "Timeout occurred" };
 
-    private uint handle;
-    private DT.Log log;
-    private DT.Module module;
-    public List<EventAction> EventActionList;
-
-    private GroupBox Watchdog;
     private Button button_enable;
     private Button button_disable;
     private Button button_retrigger;
@@ -33,49 +23,34 @@ public class FormWatchdog : Form
     private Label label_status;
 
     public FormWatchdog(DT.Module _module, DT.Log _log)
+        : base(_module, _log, "Watchdog", "Watchdog", new Size(445, 290))
     {
         InitializeComponent();
-
-        module = _module;
-        log = _log;
-        handle = module.MS_handle;
-
-        EventActionList = new List<EventAction>();
+        measureTimerMS = 500;
 
         Size = DT.SIZE_SUB_FORM;
     }
 
-    public void SubformTask()
+    protected override void SubFormTaskMeasure()
     {
-        if (FormMain.MainThreadTimerMS % SUBFORMTASK_EVENT_TIMER_MS == 0)
-        {
-            for (int i = 0; i != EventActionList.Count; i++)
-            {
-                EventActionList[i].action();
-            }
-            EventActionList.Clear();
-        }
-        if (FormMain.MainThreadTimerMS % SUBFORMTASK_MEASURE_TIMER_MS == 0)
-        {
-            uint status = DeLibNET.DapiWatchdogGetStatus(handle);
-            DELIB_UTILITIES.IsErrorLog(log.AddText);
-            string text = status < STATUS_TEXT.Length ? STATUS_TEXT[status] : status.ToString();
-            DT_FormUtils.ThreadInvoke(label_status, delegate() { label_status.Text = text; });
-        }
+        uint status = DeLibNET.DapiWatchdogGetStatus(handle);
+        DELIB_UTILITIES.IsErrorLog(log.AddText);
+        string text = status < STATUS_TEXT.Length ? STATUS_TEXT[status] : status.ToString();
+        DT_FormUtils.ThreadInvoke(label_status, delegate() { label_status.Text = text; });
     }
 
     //EVENT-SECTION
     private void button_enable_Click(object sender, EventArgs e)
     {
-        EventActionList.Add(new EventAction(sender as Control, () => { DeLibNET.DapiWatchdogEnable(handle); DELIB_UTILITIES.IsErrorLog(log.AddText); }));
+        Queue(sender, () => { DeLibNET.DapiWatchdogEnable(handle); DELIB_UTILITIES.IsErrorLog(log.AddText); });
     }
     private void button_disable_Click(object sender, EventArgs e)
     {
-        EventActionList.Add(new EventAction(sender as Control, () => { DeLibNET.DapiWatchdogDisable(handle); DELIB_UTILITIES.IsErrorLog(log.AddText); }));
+        Queue(sender, () => { DeLibNET.DapiWatchdogDisable(handle); DELIB_UTILITIES.IsErrorLog(log.AddText); });
     }
     private void button_retrigger_Click(object sender, EventArgs e)
     {
-        EventActionList.Add(new EventAction(sender as Control, () => { DeLibNET.DapiWatchdogRetrigger(handle); DELIB_UTILITIES.IsErrorLog(log.AddText); }));
+        Queue(sender, () => { DeLibNET.DapiWatchdogRetrigger(handle); DELIB_UTILITIES.IsErrorLog(log.AddText); });
     }
     //ENDOF EVENT-SECTION
 
@@ -83,7 +58,6 @@ public class FormWatchdog : Form
     {
         Font font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
-        this.Watchdog = new GroupBox();
         this.button_enable = new Button { Font = font, Location = new Point(20, 30), Name = "button_enable", Size = new Size(120, 41), Text = "Enable", UseVisualStyleBackColor = true };
         this.button_disable = new Button { Font = font, Location = new Point(160, 30), Name = "button_disable", Size = new Size(120, 41), Text = "Disable", UseVisualStyleBackColor = true };
         this.button_retrigger = new Button { Font = font, Location = new Point(300, 30), Name = "button_retrigger", Size = new Size(125, 41), Text = "Retrigger", UseVisualStyleBackColor = true };
@@ -92,26 +66,9 @@ public class FormWatchdog : Form
         this.button_enable.Click += new EventHandler(this.button_enable_Click);
         this.button_disable.Click += new EventHandler(this.button_disable_Click);
         this.button_retrigger.Click += new EventHandler(this.button_retrigger_Click);
-        this.Watchdog.SuspendLayout();
-        this.SuspendLayout();
-
-        this.Watchdog.Controls.AddRange(new Control[] { button_enable, button_disable, button_retrigger, label_status_name, label_status });
-        this.Watchdog.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-        this.Watchdog.Location = new Point(0, 0);
-        this.Watchdog.Name = "Watchdog";
-        this.Watchdog.Size = new Size(445, 290);
-        this.Watchdog.Text = "Watchdog";
+        this.groupBox.Controls.AddRange(new Control[] { button_enable, button_disable, button_retrigger, label_status_name, label_status });
 
         // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
         this.AutoScaleMode = AutoScaleMode.None;
-        this.BackColor = SystemColors.Window;
-        this.ClientSize = new Size(445, 290);
-        this.Controls.Add(this.Watchdog);
-        this.FormBorderStyle = FormBorderStyle.None;
-        this.Name = "FormWatchdog";
-        this.Text = "Watchdog";
-        this.Watchdog.ResumeLayout(false);
-        this.Watchdog.PerformLayout();
-        this.ResumeLayout(false);
     }
 }
