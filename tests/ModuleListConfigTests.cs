@@ -70,23 +70,23 @@ public class ModuleListConfigTests : IDisposable
         int newPort = port.SelectedIndex == 3 ? 4 : 3, newRetry = retry.SelectedIndex == 7 ? 8 : 7;
         port.SelectedIndex = newPort;
         retry.SelectedIndex = newRetry;
-        Click(ser, "GUICLICK_btn_ser_save_config_close_Click");
+        Click(ser, "GUICLICK_btn_save_config_close_Click");
         Assert.NotNull(Ui.WaitMessage(FormDelibConfig.MSG_OK_SAVE_CONFIG));
 
         ser = RightClickConfig<FormDelibConfig_SER>(5, 0);
         Assert.Equal(newPort, Ui.Get<ComboBox>(ser, "cob_ser_com_port").SelectedIndex);
         Assert.Equal(newRetry, Ui.Get<ComboBox>(ser, "cob_ser_retry").SelectedIndex);
-        Click(ser, "GUICLICK_btn_ser_test_communication_Click");
+        Click(ser, "GUICLICK_btn_test_communication_Click");
         Assert.NotNull(Ui.WaitMessage("Communication with module is OK.\n\nCurrent Firmware: 1.10"));
 
         // a module number the stand-in lacks
         Ui.Get<ComboBox>(ser, "cob_ser_module_selector").SelectedIndex = 5;
-        Click(ser, "GUICLICK_btn_ser_test_communication_Click");
+        Click(ser, "GUICLICK_btn_test_communication_Click");
         Assert.NotNull(Ui.WaitMessage("Module could not be opened"));
 
         // unsaved change: Close asks once ("No")
         Ui.Get<ComboBox>(ser, "cob_ser_com_port").SelectedIndex = 9;
-        Click(ser, "GUICLICK_btn_ser_config_close_Click");
+        Click(ser, "GUICLICK_btn_config_close_Click");
         Ui.Pump(1000);
         lock (Ui.Messages) Assert.Single(Ui.Messages, m => m == FormDelibConfig.MSG_WARNING_VALUE_NOT_SAVED);
     }
@@ -98,13 +98,13 @@ public class ModuleListConfigTests : IDisposable
         ComboBox port = Ui.Get<ComboBox>(can, "cob_ser_com_port");
         int newPort = port.SelectedIndex == 2 ? 6 : 2;
         port.SelectedIndex = newPort;
-        Click(can, "GUICLICK_btn_ser_save_config_Click");
+        Click(can, "GUICLICK_btn_save_config_Click");
         Assert.NotNull(Ui.WaitMessage(FormDelibConfig.MSG_OK_SAVE_CONFIG));
         can.Close();
 
         can = RightClickConfig<FormDelibConfig_CAN>(21, 0);
         Assert.Equal(newPort, Ui.Get<ComboBox>(can, "cob_ser_com_port").SelectedIndex);
-        Click(can, "GUICLICK_btn_ser_test_communication_Click");
+        Click(can, "GUICLICK_btn_test_communication_Click");
         Assert.NotNull(Ui.WaitMessage("Current Firmware: 1.08"));
     }
 
@@ -115,12 +115,12 @@ public class ModuleListConfigTests : IDisposable
         ComboBox retry = Ui.Get<ComboBox>(usb, "cob_usb_retry");
         int newRetry = retry.SelectedIndex == 2 ? 9 : 2;
         retry.SelectedIndex = newRetry;
-        Click(usb, "GUICLICK_btn_usb_save_config_close_Click");
+        Click(usb, "GUICLICK_btn_save_config_close_Click");
         Assert.NotNull(Ui.WaitMessage(FormDelibConfig.MSG_OK_SAVE_CONFIG));
 
         usb = RightClickConfig<FormDelibConfig_USB>(24, 0);
         Assert.Equal(newRetry, Ui.Get<ComboBox>(usb, "cob_usb_retry").SelectedIndex);
-        Click(usb, "GUICLICK_btn_usb_test_communication_Click");
+        Click(usb, "GUICLICK_btn_test_communication_Click");
         Assert.NotNull(Ui.WaitMessage("Current Firmware: 1.20"));
     }
 
