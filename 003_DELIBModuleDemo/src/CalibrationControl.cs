@@ -198,7 +198,7 @@ public class CalibrationControl : FormIOPanel
         this.button_next.Click += new EventHandler(this.button_next_Click);
         this.groupBox.Controls.AddRange(new Control[] { label_measure_mode, comboBox_MeasureMode, button_start, button_next, label_state });
 
-        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
-        this.AutoScaleMode = AutoScaleMode.None;
+        this.AutoScaleDimensions = new SizeF(6F, 13F);
+        this.AutoScaleMode = AutoScaleMode.Font;
     }
 }

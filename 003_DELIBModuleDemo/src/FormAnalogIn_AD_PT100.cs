@@ -40,8 +40,8 @@ public class FormAnalogIn_AD_PT100 : FormIOPanel
             arrayLabelUnits[i] = AddControl(new Label { AutoSize = true }, (measureMode == MeasureMode.PT100) ? "°C" : "V", 253, y + 3, 20);
             channelControls[i] = new Control[] { arrayLabelNames[i], arraytextBox_Value[i], arrayLabelUnits[i] };
         }
-        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
-        AutoScaleMode = AutoScaleMode.None;
+        AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        AutoScaleMode = AutoScaleMode.Font;
         InitChannelArea();
     }
 

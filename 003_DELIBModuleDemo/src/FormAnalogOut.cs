@@ -36,8 +36,8 @@ public class FormAnalogOut : FormIOPanel
             arrayButton_Set[i].Click += new EventHandler(this.button_Set_Click);
             channelControls[i] = new Control[] { arrayLabelNames[i], arraytextBox_Volt[i], arrayButton_Set[i], arrayLabelUnits[i] };
         }
-        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
-        AutoScaleMode = AutoScaleMode.None;
+        AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+        AutoScaleMode = AutoScaleMode.Font;
         InitChannelArea();
     }
 

@@ -132,14 +132,14 @@ public class FormStepper : FormIOPanel
         Font font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
         this.label_motor = new Label { AutoSize = true, Font = font, Location = new Point(12, 23), Name = "label_motor", Text = "Motor" };
-        this.comboBox_motor = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Font = font, Location = new Point(100, 19), Name = "comboBox_motor", Size = new Size(137, 21) };
+        this.comboBox_motor = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Font = font, Location = new Point(87, 19), Name = "comboBox_motor", Size = new Size(137, 21) };
         this.button_characteristics = new Button { Font = font, Location = new Point(300, 17), Name = "button_characteristics", Size = new Size(125, 25), Text = "Characteristics...", UseVisualStyleBackColor = true };
         this.label_position = new Label { AutoSize = true, Font = font, Location = new Point(12, 63), Name = "label_position", Text = "Position" };
-        this.textBox_position = new TextBox { Font = font, Location = new Point(100, 60), Name = "textBox_position", Size = new Size(80, 20), Text = "1000", TextAlign = HorizontalAlignment.Right };
+        this.textBox_position = new TextBox { Font = font, Location = new Point(87, 60), Name = "textBox_position", Size = new Size(80, 20), Text = "1000", TextAlign = HorizontalAlignment.Right };
         this.button_go_position = new Button { Font = font, Location = new Point(300, 57), Name = "button_go_position", Size = new Size(125, 25), Text = "Go position", UseVisualStyleBackColor = true };
         this.label_speed = new Label { AutoSize = true, Font = font, Location = new Point(12, 98), Name = "label_speed", Text = "Speed (Hz)" };
-        this.textBox_speed = new TextBox { Font = font, Location = new Point(100, 95), Name = "textBox_speed", Size = new Size(80, 20), Text = "100", TextAlign = HorizontalAlignment.Right };
-        this.comboBox_direction = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Font = font, Location = new Point(190, 95), Name = "comboBox_direction", Size = new Size(100, 21) };
+        this.textBox_speed = new TextBox { Font = font, Location = new Point(87, 95), Name = "textBox_speed", Size = new Size(80, 20), Text = "100", TextAlign = HorizontalAlignment.Right };
+        this.comboBox_direction = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Font = font, Location = new Point(180, 95), Name = "comboBox_direction", Size = new Size(100, 21) };
         this.comboBox_direction.Items.AddRange(new object[] { "forward", "backward" });
         this.comboBox_direction.SelectedIndex = 0;
         this.button_go_speed = new Button { Font = font, Location = new Point(300, 92), Name = "button_go_speed", Size = new Size(125, 25), Text = "Go speed", UseVisualStyleBackColor = true };
@@ -159,7 +159,7 @@ public class FormStepper : FormIOPanel
             button_go_position, label_speed, textBox_speed, comboBox_direction, button_go_speed, button_stop, button_go_reference,
             label_actual_position_name, label_actual_position, label_status_name, label_status });
 
-        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
-        this.AutoScaleMode = AutoScaleMode.None;
+        this.AutoScaleDimensions = new SizeF(6F, 13F);
+        this.AutoScaleMode = AutoScaleMode.Font;
     }
 }

@@ -68,7 +68,7 @@ public class FormWatchdog : FormIOPanel
         this.button_retrigger.Click += new EventHandler(this.button_retrigger_Click);
         this.groupBox.Controls.AddRange(new Control[] { button_enable, button_disable, button_retrigger, label_status_name, label_status });
 
-        // no scaling to the font: Mono's stand-in font is wider and the panel would outgrow its place
-        this.AutoScaleMode = AutoScaleMode.None;
+        this.AutoScaleDimensions = new SizeF(6F, 13F);
+        this.AutoScaleMode = AutoScaleMode.Font;
     }
 }
