@@ -1,6 +1,7 @@
 // Watchdog Configuration Utility (006): its jobs from the program's start on the DELIB stand-in.
 extern alias watchdog;
 using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 using WatchdogForm = watchdog::FormMain;
@@ -35,6 +36,27 @@ public class WatchdogTests : IDisposable
     {
         Ui.Call(Selector, "listBox_modules_SelectedIndexChanged", Selector.listBox_modules, EventArgs.Empty);
         WaitOpen();
+    }
+
+    [DllImport("libX11")] static extern IntPtr XOpenDisplay(string name);
+    [DllImport("libX11")] static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out uint count);
+    [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+    [Fact]
+    public void BannerPictureLiesBehindItsLabelsAndIcons()
+    {
+        Ui.Pump(500);
+        PictureBox picture = Ui.Get<PictureBox>(Ui.Get<DT.Banner>(form, "banner"), "pictureBox_banner");
+        IntPtr display = XOpenDisplay(null), root, window, parent, children;
+        uint count;
+        // the handle is the client window inside the control's window
+        XQueryTree(display, picture.Handle, out root, out window, out children, out count);
+        XQueryTree(display, window, out root, out parent, out children, out count);
+        XQueryTree(display, parent, out root, out parent, out children, out count);
+        // the banner's windows from the bottom up
+        Assert.True(count > 5);
+        Assert.Equal(window, Marshal.ReadIntPtr(children));
+        XCloseDisplay(display);
     }
 
     [Fact]
