@@ -18,9 +18,11 @@ namespace BASIQ1
         public const int TAB_ETH_IO_NAME = 2;
 
         /// <summary>
-        /// One menu instance is reused for every right click on the device grid.
+        /// One menu instance is reused for every right click on the device grid. It is made at the
+        /// first right click, on the UI thread: made with the form (on the worker thread, OpenForm)
+        /// its window belongs to that thread under Mono and is never moved or painted.
         /// </summary>
-        private ContextMenuStrip contextMenuStrip_eth_devs = new ContextMenuStrip();
+        private ContextMenuStrip contextMenuStrip_eth_devs;
 
         /// <summary>
         /// These buttons are built in code, not in the designer, so their size, handler and parent
@@ -394,6 +396,8 @@ namespace BASIQ1
  
                     // The shared menu is cleared and rebuilt on every right click, so items do not
                     // pile up and the intern-only entry follows the current flag.
+                    if (contextMenuStrip_eth_devs == null)
+                        contextMenuStrip_eth_devs = new ContextMenuStrip();
                     contextMenuStrip_eth_devs.Items.Clear();
                     contextMenuStrip_eth_devs.Items.Add(FormMain.LocRM.GetString(ConfigETH.Text.Identify), null, (a, b) =>
                     {
