@@ -63,6 +63,9 @@ public partial class FormMain : Form
 
 				eth_devices.Clear();
 				current_eth_device = new DT_BCFunctions.ETHDeviceConfig();
+				// the devices are found and reached by broadcast (their MAC address): the jobs of the
+				// device menu (identify, device config, set MAC) take that connection type
+				module.connection_type = 2;
 				DataGridView grid = formConfigETH0.dataGridView_eth_devs;
 				DT_FormUtils.ThreadInvoke(grid,
 					() =>

@@ -7,7 +7,8 @@
 // Each module keeps board name, IP, net mask, gateway, DHCP mode and named parameters; they persist
 // to module_<ID>_<NR>_net.txt under DELIB_STUB_STATE. SET stores a value, ETH0CFG takes the stored
 // values over and restarts the network interface: from then on the driver reaches the module at its
-// new address (static IP) or at its board name (DHCP).
+// new address (static IP) or at its board name (DHCP), and a new MAC address (parameter 8) is the
+// module's own (its state file). IDENTIFY reports the LED blinking on the module's debug channel.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -146,10 +147,26 @@ namespace DeLib
                 case "ETH0CFG":
                     foreach (KeyValuePair<string, string> p in s.pending) s.current[p.Key] = p.Value;
                     s.pending.Clear();
+                    // a new MAC address (parameter 8) is kept by the module itself (DeLibSim)
+                    if (s.current.TryGetValue("8", out value))
+                    {
+                        s.module.mac = value;
+                        s.module.SaveState();
+                        s.current.Remove("8");
+                    }
                     s.module.host = s.current["6"] == "1" ? s.current["1"] : s.current["3"];
                     Save(s);
                     return "0";
                 case "IDENTIFY":
+                    // <count> <on_ms> <off_ms>; count 0 stops the blinking. The module reports it on
+                    // its debug channel.
+                    uint[] blink = new uint[3];
+                    string[] args = (param + (f.Length > 4 ? " " + f[4] : "")).Split(' ');
+                    if (args.Length != 3 || !uint.TryParse(args[0], out blink[0]) || !uint.TryParse(args[1], out blink[1]) || !uint.TryParse(args[2], out blink[2]))
+                        return ERR_PARAMETER.ToString();
+                    string report = blink[0] == 0 ? "LED stops blinking" : "LED blinks " + blink[0] + " times, " + blink[1] + " ms on, " + blink[2] + " ms off";
+                    foreach (byte b in Encoding.ASCII.GetBytes(report + "\r\n"))
+                        s.module.debugOut.Enqueue(b);
                     return "0";
             }
             return ERR_PARAMETER.ToString();
