@@ -2,6 +2,7 @@
 // wizard's start, on the DELIB stand-in's simulated Ethernet modules (broadcast to 127.0.0.1).
 extern alias dcu;
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -53,16 +54,43 @@ public class DelibConfigEthTests
 
     static void OnForm(Action a) { Eth.Invoke(a); Assert.True(Ui.Pump(() => DcuForm.eventActionList.Count == 0)); Ui.Pump(100); }
 
-    // start page -> new Ethernet module -> scan (7020) -> the row of MAC
-    static int ScanRow()
+    // start page -> new Ethernet module -> scan (7020) -> the row of mac
+    static int ScanRow(string mac = MAC)
     {
         Ui.Get<RadioButton>(DcuForm.formConfig0, "radioButton_ETH").Checked = true;
         WaitState(2106);
         Press(3, 7021);
+        return ScanRowIndex(mac);
+    }
+
+    // right-click on the row: the device is selected and its menu opens at the pointer
+    static ContextMenuStrip DeviceMenu(int row)
+    {
         DataGridView grid = Eth.dataGridView_eth_devs;
-        foreach (DataGridViewRow row in grid.Rows)
-            if ((string)row.Cells[3].Value == MAC) return row.Index;
-        return -1;
+        Rectangle cell = grid.GetCellDisplayRectangle(0, row, false);
+        Cursor.Position = grid.PointToScreen(new Point(cell.X + 5, cell.Y + 5));
+        Ui.Call(Eth, "dataGridView_eth_devs_CellMouseUp", grid, new DataGridViewCellMouseEventArgs(0, row, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0)));
+        ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(Eth, "contextMenuStrip_eth_devs");
+        Assert.True(Ui.Pump(() => menu.Visible));
+        Assert.False(menu.InvokeRequired, "menu window made on the worker thread");
+        Assert.Equal(Cursor.Position, menu.Location);
+        string mac = (string)grid.Rows[row].Cells[3].Value;
+        Assert.True(Ui.Pump(() => Ui.Get<DT_BCFunctions.ETHDeviceConfig>(form, "current_eth_device").Network.mac == mac && State == 7021));
+        return menu;
+    }
+
+    static void Choose(ContextMenuStrip menu, int item)
+    {
+        menu.Items[item].PerformClick();
+        menu.Close();
+    }
+
+    // what the module wrote on its debug channel since the last call
+    static string DebugText(uint handle)
+    {
+        byte[] buf = new byte[1024];
+        uint n = DeLib.DeLibNETExtended.DapiReadDebugChannel(handle, buf, (uint)buf.Length);
+        return System.Text.Encoding.ASCII.GetString(buf, 0, (int)n);
     }
 
     static void Select(int row)
@@ -113,11 +141,91 @@ public class DelibConfigEthTests
         }
     }
 
-    static int ScanRowIndex()
+    static int ScanRowIndex(string mac = MAC)
     {
         foreach (DataGridViewRow row in Eth.dataGridView_eth_devs.Rows)
-            if ((string)row.Cells[3].Value == MAC) return row.Index;
+            if ((string)row.Cells[3].Value == mac) return row.Index;
         return -1;
+    }
+
+    [Fact]
+    public void DeviceMenuIdentifyLetsTheModuleBlinkUntilStopped()
+    {
+        ContextMenuStrip menu = DeviceMenu(ScanRow("00C0D5000029"));     // ETH-DEVICE
+        DeLib.DeLibNET.DAPI_OPENMODULEEX_STRUCT open = new DeLib.DeLibNET.DAPI_OPENMODULEEX_STRUCT();
+        open.address = "192.0.2.29";
+        uint h = DeLib.DeLibNET.DapiOpenModuleEx(29, 0, open, 0);
+        try
+        {
+            DebugText(h);
+            Choose(menu, 0);
+            Assert.True(Ui.Pump(() => Text("label_ok") == "The LED of the module blinks."), Text("label_error"));
+            Assert.Contains("LED blinks 10 times, 1000 ms on, 1000 ms off", DebugText(h));
+            Assert.True(Eth.button_identify_cancel.Visible);
+            Ui.Call(Eth, "button_identify_cancel_Click", Eth.button_identify_cancel, EventArgs.Empty);
+            Assert.True(Ui.Pump(() => Eth.button_bc_edit.Visible));
+            Assert.Contains("LED stops blinking", DebugText(h));
+        }
+        finally
+        {
+            DeLib.DeLibNET.DapiCloseModule(h);
+        }
+    }
+
+    [Fact]
+    public void DeviceMenuShowsTheDeviceConfigurationTheModuleHolds()
+    {
+        lock (Ui.Messages) Ui.Messages.Clear();
+        Choose(DeviceMenu(ScanRow("00C0D5000031")), 1);               // LAN-uRO-SPI
+        Assert.Equal("IP: 192.0.2.31\nNetmask: 255.255.255.0\nGateway: 0.0.0.0\nDHCP: False\nTCP-Port: 9912\nDIP 1 (DHCP): False",
+                     Ui.WaitMessage("IP: "));
+    }
+
+    [Fact]
+    public void DeviceMenuSetsTheMacOfAFactoryModuleInInternMode()
+    {
+        const string FACTORY = "00C0D5FFFFFF", NEW = "00C0D5A1B2C3";  // ETH-S130
+        DT.evnolio_intern = true;
+        Ui.Yes = "wirklich schreiben";
+        try
+        {
+            ContextMenuStrip menu = DeviceMenu(ScanRow(FACTORY));
+            Assert.Equal("MAC setzen", menu.Items[2].Text);
+            Choose(menu, 2);
+            Form dialog = null;
+            Assert.True(Ui.Pump(() => (dialog = FindForm("DT_SetMAC")) != null && dialog.Visible));
+            dialog.BeginInvoke((Action)(() =>
+            {
+                Ui.Get<TextBox>(dialog, "tb_mac0").Text = "a1";
+                Ui.Get<TextBox>(dialog, "tb_mac1").Text = "B2";
+                Ui.Get<TextBox>(dialog, "tb_mac2").Text = "c3";
+                Ui.Call(dialog, "btn_ok_Click", null, EventArgs.Empty);
+            }));
+            WaitState(7020);
+            WaitState(7021);        // the rescan
+            Assert.True(ScanRowIndex(NEW) >= 0, "new MAC not in the grid");
+            Assert.Equal(-1, ScanRowIndex(FACTORY));
+
+            Choose(DeviceMenu(ScanRowIndex(NEW)), 2);
+            Assert.NotNull(Ui.WaitMessage("MAC ist schon gesetzt"));
+            string mac = "";
+            Assert.Equal(0u, DT_BCFunctions.evnolio_bc_get_string_parameter(NEW, 8, ref mac));
+            Assert.Equal(NEW, mac);
+        }
+        finally
+        {
+            DT.evnolio_intern = false;
+            Ui.Yes = null;
+            DT_BCFunctions.evnolio_bc_set_string_parameter(NEW, 8, FACTORY);
+            DT_BCFunctions.evnolio_bc_eth0_config(NEW);
+        }
+    }
+
+    static Form FindForm(string type)
+    {
+        foreach (Form f in Application.OpenForms)
+            if (f.GetType().Name == type) return f;
+        return null;
     }
 
     [Fact]
