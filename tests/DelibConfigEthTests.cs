@@ -176,8 +176,8 @@ public class DelibConfigEthTests
     public void DeviceMenuShowsTheDeviceConfigurationTheModuleHolds()
     {
         lock (Ui.Messages) Ui.Messages.Clear();
-        Choose(DeviceMenu(ScanRow("00C0D5000031")), 1);               // LAN-uRO-SPI
-        Assert.Equal("IP: 192.0.2.31\nNetmask: 255.255.255.0\nGateway: 0.0.0.0\nDHCP: False\nTCP-Port: 9912\nDIP 1 (DHCP): False",
+        Choose(DeviceMenu(ScanRow("00C0D5000029")), 1);               // ETH-DEVICE
+        Assert.Equal("IP: 192.0.2.29\nNetmask: 255.255.255.0\nGateway: 0.0.0.0\nDHCP: False\nTCP-Port: 9912\nDIP 1 (DHCP): False",
                      Ui.WaitMessage("IP: "));
     }
 
