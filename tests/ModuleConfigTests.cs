@@ -102,8 +102,10 @@ public class ModuleConfigTests : IDisposable
     public void ScanLeavesNoTreeOfTheClosedModule()
     {
         Select(ETH_MODULE);
-        Ui.Call(Ui.Get<Button>(ConfigForm.module, "button_RescanAllModules"), "OnClick", EventArgs.Empty);
-        Assert.True(Ui.Pump(() => ConfigForm.module.MS_moduleID == 0 && ConfigForm.module.listBox_modules.Items.Count > 0));
+        Button scan = Ui.Get<Button>(ConfigForm.module, "button_RescanAllModules");
+        Ui.Call(scan, "OnClick", EventArgs.Empty);
+        // the scan disables its button before it closes the module, until it ends
+        Assert.True(Ui.Pump(() => ConfigForm.module.MS_moduleID == 0 && scan.Enabled));
         Ui.Pump(500);
         Assert.Empty(Tree.Nodes);
     }
