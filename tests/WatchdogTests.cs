@@ -1,6 +1,7 @@
 // Watchdog Configuration Utility (006): its jobs from the program's start on the DELIB stand-in.
 extern alias watchdog;
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
@@ -38,25 +39,33 @@ public class WatchdogTests : IDisposable
         WaitOpen();
     }
 
-    [DllImport("libX11")] static extern IntPtr XOpenDisplay(string name);
     [DllImport("libX11")] static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out uint count);
-    [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+    [DllImport("libX11")] static extern int XFree(IntPtr data);
 
     [Fact]
     public void BannerPictureLiesBehindItsLabelsAndIcons()
     {
         Ui.Pump(500);
         PictureBox picture = Ui.Get<PictureBox>(Ui.Get<DT.Banner>(form, "banner"), "pictureBox_banner");
-        IntPtr display = XOpenDisplay(null), root, window, parent, children;
+        // Mono's own X connection, under its lock
+        Type x11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+        BindingFlags statics = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static;
+        IntPtr display = (IntPtr)x11.GetField("DisplayHandle", statics).GetValue(null), root, window, parent, children, bottom;
         uint count;
-        // the handle is the client window inside the control's window
-        XQueryTree(display, picture.Handle, out root, out window, out children, out count);
-        XQueryTree(display, window, out root, out parent, out children, out count);
-        XQueryTree(display, parent, out root, out parent, out children, out count);
+        lock (x11.GetField("XlibLock", statics).GetValue(null))
+        {
+            // the handle is the client window inside the control's window
+            XQueryTree(display, picture.Handle, out root, out window, out children, out count);
+            XFree(children);
+            XQueryTree(display, window, out root, out parent, out children, out count);
+            XFree(children);
+            XQueryTree(display, parent, out root, out parent, out children, out count);
+            bottom = Marshal.ReadIntPtr(children);
+            XFree(children);
+        }
         // the banner's windows from the bottom up
         Assert.True(count > 5);
-        Assert.Equal(window, Marshal.ReadIntPtr(children));
-        XCloseDisplay(display);
+        Assert.Equal(window, bottom);
     }
 
     [Fact]
