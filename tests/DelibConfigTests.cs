@@ -115,6 +115,23 @@ public class DelibConfigTests
     }
 
     [Fact]
+    public void UsbFamilyBoxScrollsToItsLastTileAndContinuesWithIt()
+    {
+        NewModule(2, 3496);
+        ModuleSelectBox msb = Get<ModuleSelectBox>("msb");
+        Assert.True(Ui.Pump(() => msb.VerticalScroll.Visible, 2000), "the family box shows no scroll bar");
+        ModuleBox last = null;
+        foreach (ModuleBox box in msb.Controls)
+            if (last == null || box.Top > last.Top || (box.Top == last.Top && box.Left > last.Left)) last = box;
+        Assert.Equal("USB-NET-BUS", last.label_module.Text);
+        msb.AutoScrollPosition = new System.Drawing.Point(0, msb.VerticalScroll.Maximum);
+        Assert.True(last.Top >= 0 && last.Bottom <= msb.ClientSize.Height, "last tile at " + last.Top + ".." + last.Bottom);
+        last.ClickEvent(last, EventArgs.Empty);
+        Press(3, 3505);
+        Assert.Equal(Ui.Get<uint>(last, "module_id"), DcuForm.module.id);
+    }
+
+    [Fact]
     public void SerialComPortAndRetryAreSavedAndReadBack()
     {
         NewModule(4, 5711);

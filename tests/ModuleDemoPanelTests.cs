@@ -121,6 +121,30 @@ public class ModuleDemoPanelTests : IDisposable
     }
 
     [Fact]
+    public void StepperStatusAndLogBottomScrollIntoTheWindow()
+    {
+        Form stepper = Select<Form>("USB-RO-DEMO (0)", "formStepper");
+        Label status = Ui.Get<Label>(stepper, "label_status");
+        Panel area = Ui.Get<Panel>(form, "panel_forms");
+        area.AutoScrollPosition = new System.Drawing.Point(0, area.VerticalScroll.Maximum);
+        Ui.Pump(100);
+        System.Drawing.Rectangle shown = form.RectangleToClient(status.RectangleToScreen(status.ClientRectangle));
+        System.Drawing.Rectangle view = form.RectangleToClient(area.RectangleToScreen(area.ClientRectangle));
+        Assert.True(form.ClientRectangle.Contains(shown) && view.Contains(shown), "status at " + shown + ", panel area " + view + ", window " + form.ClientRectangle);
+
+        // the log box's bottom, where its last line is, likewise
+        Ui.Get<TabControl>(form, "tabControl_main").SelectedIndex = 1;
+        Panel logArea = Ui.Get<Panel>(form, "panel_log");
+        RichTextBox logBox = Ui.Get<RichTextBox>(DemoForm.log, "richTextBox_log");
+        Ui.Pump(100);
+        logArea.AutoScrollPosition = new System.Drawing.Point(0, logArea.VerticalScroll.Maximum);
+        shown = form.RectangleToClient(logBox.RectangleToScreen(logBox.ClientRectangle));
+        view = form.RectangleToClient(logArea.RectangleToScreen(logArea.ClientRectangle));
+        System.Drawing.Point bottom = new System.Drawing.Point(shown.Left, shown.Bottom - 1);
+        Assert.True(form.ClientRectangle.Contains(bottom) && view.Contains(bottom), "log box at " + shown + ", log area " + view);
+    }
+
+    [Fact]
     public void StepperCharacteristicsSetSaveLoadErase()
     {
         Form stepper = Select<Form>("USB-RO-DEMO (1)", "formStepper");

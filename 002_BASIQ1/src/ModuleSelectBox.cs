@@ -163,6 +163,13 @@ public class ModuleSelectBox : UserControl
             _selectedModuleBox = value;
         }
     }
+    // The tiles and size are set before the box has a parent and a window; Mono shows the scroll
+    // bars only at a layout after that.
+    protected override void OnCreateControl()
+    {
+        base.OnCreateControl();
+        PerformLayout();
+    }
     protected virtual void OnModuleIDChanged(EventArgs e)
     {
         if (ModuleIDChanged != null)

@@ -174,6 +174,8 @@ partial class FormMain
         this.tabControl_main.Controls.Add(this.tabPage_IOs);
         this.tabControl_main.Controls.Add(this.tabPage_log);
         this.tabControl_main.Controls.Add(this.tabPage_calibration);
+        this.tabControl_main.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)));
         this.tabControl_main.Location = new System.Drawing.Point(20, 122);
         this.tabControl_main.Name = "tabControl_main";
         this.tabControl_main.SelectedIndex = 0;
@@ -205,6 +207,7 @@ partial class FormMain
         // 
         // panel_log
         // 
+        this.panel_log.AutoScroll = true;
         this.panel_log.Dock = System.Windows.Forms.DockStyle.Fill;
         this.panel_log.Location = new System.Drawing.Point(3, 3);
         this.panel_log.Name = "panel_log";
