@@ -250,6 +250,19 @@ public class ModuleDemoPanelTests : IDisposable
         Assert.True(Ui.Pump(() => state.Text == "PT100 adjustment done"), state.Text);
         // the stand-in's PT100 inputs keep 109.73 ohm: both references read the same
         Assert.Contains("Error: PT100 CH 01: 109.730 / 109.730 Ohm, the references were not connected", LogText);
+
+        // the log's bottom, in the Calibration page, scrolls into the window
+        Panel area = Ui.Get<Panel>(form, "panel_calibration");
+        RichTextBox logBox = Ui.Get<RichTextBox>(DemoForm.log, "richTextBox_log");
+        Ui.Pump(100);
+        area.AutoScrollPosition = new System.Drawing.Point(0, area.VerticalScroll.Maximum);
+        System.Drawing.Rectangle shown = form.RectangleToClient(logBox.RectangleToScreen(logBox.ClientRectangle));
+        Assert.True(form.ClientRectangle.Contains(new System.Drawing.Point(shown.Left, shown.Bottom - 1)), "log box at " + shown + ", window " + form.ClientRectangle);
+
+        // a mode's panel built while the page is scrolled keeps its place above the log
+        SelectOperatingMode(1);
+        Form ee = WaitPanel<Form>("moduleEEPROMConfiguration");
+        Assert.True(ee.Bottom <= DemoForm.log.Top, "EEPROM panel ends at " + ee.Bottom + ", log starts at " + DemoForm.log.Top);
     }
 
     [Fact]

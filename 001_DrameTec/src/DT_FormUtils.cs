@@ -282,7 +282,7 @@ public class DT_FormUtils
      ((Form)child).Show();
     }
     child.Parent = parent;
-    child.Location = location;
+    child.Location = parent is ScrollableControl ? location + (Size)((ScrollableControl)parent).AutoScrollPosition : location;
     child.BringToFront();
    });
   }

@@ -83,8 +83,7 @@ public class DT_Log : Form
     {
         // Width and height size the text box; the group box and form are 24 wider and 57 taller.
         // With the defaults that gives a 300 x 300 panel.
-        DT_FormUtils.ThreadInvoke(richTextBox_log, () => richTextBox_log.Height = height);
-        DT_FormUtils.ThreadInvoke(richTextBox_log, () => richTextBox_log.Width  = width );
+        DT_FormUtils.ThreadInvoke(richTextBox_log, () => richTextBox_log.Size = new System.Drawing.Size(width, height));
         DT_FormUtils.ThreadInvoke(groupBox_log,    () => groupBox_log.Height    = height + 57);
         DT_FormUtils.ThreadInvoke(groupBox_log,    () => groupBox_log.Width     = width + 24 );
         DT_FormUtils.ThreadInvoke(this,            () => this.Height            = height + 57);

@@ -226,6 +226,7 @@ partial class FormMain
         // 
         // panel_calibration
         // 
+        this.panel_calibration.AutoScroll = true;
         this.panel_calibration.Dock = System.Windows.Forms.DockStyle.Fill;
         this.panel_calibration.Location = new System.Drawing.Point(0, 0);
         this.panel_calibration.Name = "panel_calibration";
