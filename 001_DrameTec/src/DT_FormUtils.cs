@@ -612,7 +612,9 @@ public class DT_FormUtils
    () =>
    {
     // Image.FromFile keeps the file open while the image is in use.
+    Image oldImage = pictureBox.Image;
     pictureBox.Image = Image.FromFile(tempPath + "\\" + DELIB_UTILITIES.GetProductPictureFileName(moduleNr));
+    if (oldImage != null) oldImage.Dispose();
    } );
   }
   //##################################################################################################
