@@ -14,6 +14,7 @@ public partial class DT_ModuleDebug : Form
 	uint module_ID;
     Thread thread_debug_read;
     public static DT.Log log;
+    DT.Log own_log;
 
 
 
@@ -23,7 +24,7 @@ public partial class DT_ModuleDebug : Form
         module_ID = xxmodule_ID;
 
         // Log is static, so every instance of this form shares the most recently created log.
-        log = new DT.Log(new DT_Log.Constructor()
+        log = own_log = new DT.Log(new DT_Log.Constructor()
         {
             formMain = this,
             location = new Point(5, 5),
@@ -41,12 +42,13 @@ public partial class DT_ModuleDebug : Form
 
     private void button1_Click(object sender, EventArgs e)
     {
-        // Opens a channel and sends the same command as on load, but does not start a reader.
-        handle = DeLibNETExtended.DapiOpenDebugChannel(module_ID, 0);
+        // Opens a channel, sends the same command as on load and closes the channel again; no reader is started.
+        uint reset_handle = DeLibNETExtended.DapiOpenDebugChannel(module_ID, 0);
         
-        if (handle != 0)
+        if (reset_handle != 0)
         {
-            DeLibNET.DapiSpecialCommand(handle, 0xF0000005, 0, 0, 0);
+            DeLibNET.DapiSpecialCommand(reset_handle, 0xF0000005, 0, 0, 0);
+            DeLibNET.DapiCloseModule(reset_handle);
         }
 
     }
@@ -72,7 +74,7 @@ public partial class DT_ModuleDebug : Form
                 }
                 // The module's own line breaks are kept in the text, so no extra line end is added
                 // here.
-                log.AddTextWithoutCR(text);
+                own_log.AddTextWithoutCR(text);
             }
         }
     }
@@ -108,6 +110,12 @@ public partial class DT_ModuleDebug : Form
         catch (Exception)
         {
             
+        }
+
+        if (handle != 0)
+        {
+            DeLibNET.DapiCloseModule(handle);
+            handle = 0;
         }
     }
 }
