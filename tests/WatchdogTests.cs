@@ -84,6 +84,9 @@ public class WatchdogTests : IDisposable
         Ui.Call(Selector, "pictureBox_info_Click", Selector, EventArgs.Empty);
         Form info = null;
         Assert.True(Ui.Pump(() => (info = Application.OpenForms["DT_ModuleInfo"] ?? FindOpen<DT_ModuleInfo>()) != null));
+        // both EEPROM feature bits are set: each row keeps its own name
+        Label features = Ui.Get<Label>(info, "label_description11");
+        Assert.True(Ui.Pump(() => features.Text.Contains("EEPROM RN23") && features.Text.Contains("EEPROM E2_2K")), features.Text);
         info.BeginInvoke((Action)info.Close);
         Assert.True(Ui.Pump(() => FindOpen<DT_ModuleInfo>() == null));
 

@@ -547,12 +547,12 @@ public class DT_ModuleInfo : Form
         if ((moduleSelector.MS_io_config.SW_Feature_1 & 0x00000008) == 0)
             LabelAdd(SpalteTemp, "EEPROM RN23", "-");
         else
-            LabelAdd(SpalteTemp, "EEPROM Commands", "OK");
+            LabelAdd(SpalteTemp, "EEPROM RN23", "OK");
 
         if ((moduleSelector.MS_io_config.SW_Feature_1 & 0x00000020) == 0)
             LabelAdd(SpalteTemp, "EEPROM E2_2K", "-");
         else
-            LabelAdd(SpalteTemp, "EEPROM Commands", "OK");
+            LabelAdd(SpalteTemp, "EEPROM E2_2K", "OK");
 
         if ((moduleSelector.MS_io_config.SW_Feature_1 & 0x00000010) == 0)
             LabelAdd(SpalteTemp, "DX1 Mode", "-");
