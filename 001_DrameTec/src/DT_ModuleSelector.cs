@@ -94,6 +94,7 @@ public partial class DT_ModuleSelector : Form
     private List<UInt32> module_nr_list = new List<UInt32>();
     private List<String> module_name_list = new List<String>();
     private bool isFirstTimeForAutoOpen = true;
+    private int ethernetModulesFound;
 
     #endregion
 
@@ -412,7 +413,7 @@ public partial class DT_ModuleSelector : Form
             {
                 DT_WindowsFunctions.dt_env_var_read("DELIB_DIR", ref x64_path);
             }
-            pictureBox_mainModule.Image = Image.FromFile(x64_path + "\\" + modulePictureFileName);
+            GUI_SetModuleImage(Image.FromFile(x64_path + "\\" + modulePictureFileName));
         }
         catch (Exception)
         {
@@ -420,10 +421,20 @@ public partial class DT_ModuleSelector : Form
             // working directory. If that also fails, the previous image stays.
             try
             {
-                pictureBox_mainModule.Image = Image.FromFile(modulePictureFileName);
+                GUI_SetModuleImage(Image.FromFile(modulePictureFileName));
             }
             catch (Exception) { }
         }
+    }
+
+    private void GUI_SetModuleImage(Image image)
+    {
+        DT_FormUtils.ThreadInvoke(pictureBox_mainModule, () =>
+        {
+            Image old = pictureBox_mainModule.Image;
+            pictureBox_mainModule.Image = image;
+            if (old != null) old.Dispose();
+        });
     }
 
     private void GUI_PanelExpandOrRetract()
@@ -607,7 +618,10 @@ public partial class DT_ModuleSelector : Form
         String version = DELIB_UTILITIES.FirmwareVersionMainModuleGet(MS_handle).ToString("0.00").Replace(',', '.');
         PictureVersionSetText(version);
 
-        PictureOpenCloseSetOPEN();
+        if (MS_moduleStatus == Module_Status.Open)
+        {
+            PictureOpenCloseSetOPEN();
+        }
 
         // Only a handle opened by this method is closed. A handle held because
         // gui_moduleAlwaysOpen is set stays open.
@@ -653,6 +667,7 @@ public partial class DT_ModuleSelector : Form
         if (MS_moduleStatus != Module_Status.Open)
         {
             MessageBox.Show("Module is not open !");
+            pictureBox_info_Click_Callback();
         }
         else
         {
@@ -850,6 +865,7 @@ public partial class DT_ModuleSelector : Form
     private void ThreadAddToModuleList_Click()
     {
         GUI_PanelDisable();
+        ethernetModulesFound = 0;
         AddModuleToModuleSelectorFoundByyDNS("RO-ETH-LC");
         AddModuleToModuleSelectorFoundByyDNS("BS-ETH");
         AddModuleToModuleSelectorFoundByyDNS("ETH-O8-R8");
@@ -858,8 +874,8 @@ public partial class DT_ModuleSelector : Form
         AddModuleToModuleSelectorFoundByyDNS("DT001");
         AddModuleToModuleSelectorFoundByyDNS("DT-BL");
 
-        String debug = "2 Ethernet modules found";
-        // This label text is fixed and does not depend on how many hosts were found above.
+        String debug = ethernetModulesFound + " Ethernet modules found";
+        // This label text reports how many hosts were identified above.
         DT_FormUtils.SetControl(labelEthernetModulesFound, debug);
         GUI_PanelEnable();
     }
@@ -1011,10 +1027,16 @@ public partial class DT_ModuleSelector : Form
 
                     
 
+                    if (handle != 0)
+                    {
+                        DeLibNET.DapiCloseModule(handle);
+                    }
+
                     // Hosts whose capability bits match none of the rules are not stored or
                     // listed.
                     if (result_moduleID != 0)
                     {
+                        ethernetModulesFound++;
                         iii = 29;
                         DeLibNETExtended.DapiInternCommand(12, "", "", rp1, (uint)rp1.Length, ref iii);
                         pha = DT_ConvertUtils.ConvertByteArrayToString(rp1, (uint)rp1.Length);
