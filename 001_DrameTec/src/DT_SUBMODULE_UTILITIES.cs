@@ -162,10 +162,10 @@ public class DT_SUBMODULE_UTILITIES {
         uint u = 0;
         SubmoduleInfos retVal_s = new SubmoduleInfos();
 
-        // A zero handle returns ScanOK true while all IDs are 0 and the names are null.
+        // A zero handle returns ScanOK false while all IDs are 0 and the names are null.
         if (handle == uint.MinValue)
         {
-            retVal_s.ScanOK = true;
+            retVal_s.ScanOK = false;
             return retVal_s;
         }
         // get module type from bootloader or firmware
@@ -212,7 +212,7 @@ public class DT_SUBMODULE_UTILITIES {
                 retVal_s.FirmwareCurrent = (float)c * 10f + (float)k + (float)m / 10f + (float)n / 100f;
 
                 retVal_s.Name = GetProductName(retVal_s.FirmwareID);
-                retVal_s.NameBootloader = GetProductName(retVal_s.FirmwareID);
+                retVal_s.NameBootloader = GetProductName(retVal_s.BootloaderID);
                 retVal_s.IsInBootloader = false;
                 retVal_s.WithoutCPU = false;
 
