@@ -122,6 +122,7 @@ public class FormDelibConfig : Form
 				module_firmware = 0;
 			}
 			
+			DeLibNET.DapiCloseModule(ret);
 			if (module_firmware != 0)
 			{
 				// Forces a dot as decimal separator under cultures that use a comma, so a version
