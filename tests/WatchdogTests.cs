@@ -66,6 +66,9 @@ public class WatchdogTests : IDisposable
         // the banner's windows from the bottom up
         Assert.True(count > 5);
         Assert.Equal(window, bottom);
+        // the version follows the program name where the name was moved to
+        DT.Banner banner = Ui.Get<DT.Banner>(form, "banner");
+        Assert.Equal(Ui.Get<Label>(banner, "label_ProgramName").Right, Ui.Get<Label>(banner, "label_program_version").Left);
     }
 
     [Fact]

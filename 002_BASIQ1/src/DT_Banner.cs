@@ -237,7 +237,7 @@ public class DT_Banner : Form
     private void SetControlLocations()
     {
         // ProgramName
-        int locX = label_ProgramName.Location.X + label_ProgramName.Size.Width;
+        int locX = label_ProgramName.Size.Width;
         int locY = label_program_version.Location.Y;
 
         if (constructor.gui_progressBarStyle.Value)
@@ -298,7 +298,7 @@ public class DT_Banner : Form
         }
 
         // Move program version to the current program Name location.
-        this.label_program_version.Location = new Point(locX, locY);
+        this.label_program_version.Location = new Point(label_ProgramName.Location.X + locX, locY);
 
         // Set program version
         label_program_version.Text = "Ver." + constructor.gui_programVersion.ToString("0.00").Replace(',', '.');
