@@ -189,6 +189,7 @@ public class DT_ProgressTable : Form {
             if (progressTableList[i].label_id == id) {
                 // remove entry from the list
                 progressTableList.Remove(progressTableList[i]);
+                --i;
             }
         }
 
@@ -285,10 +286,12 @@ public class DT_ProgressTable : Form {
             // set text (we have to seperate the set string & set font, because of procedure access errors)
             DT_FormUtils.ThreadInvoke(progressTableList[i].label_left, () => progressTableList[i].label_left.Text = progressTableList[i].label_left_text);
             DT_FormUtils.ThreadInvoke(progressTableList[i].label_right, () => {
-                // The check mark is shown in the symbol font. Every other text keeps the font set
-                // in the mode switch above.
+                // The check mark is shown in the symbol font. Every other text is shown in the text
+                // font, with the style set in the mode switch above.
                 if (text_right_temp == checkMark) {
                     progressTableList[i].label_right.Font = fontSymbol;
+                } else if (progressTableList[i].label_right.Font.Name == fontSymbol.Name) {
+                    progressTableList[i].label_right.Font = new System.Drawing.Font(fontText, progressTableList[i].label_right.Font.Style);
                 }
                 progressTableList[i].label_right.Text = text_right_temp;
             });
