@@ -397,7 +397,7 @@ public partial class FormMain : Form
 		{
 			if (label_error.Text != string.Empty)
 			{
-				Graphics g = CreateGraphics();
+				using (Graphics g = CreateGraphics())
 				if (g.MeasureString(label_error.Text, label_error.Font).Width > 250 + button_smLeft.Size.Width)
 				{
 					label_error.Size = new Size(500 + button_smLeft.Size.Width, 30);
