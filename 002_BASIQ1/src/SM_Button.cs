@@ -32,7 +32,7 @@ public class SM_Button : System.Windows.Forms.Button
         sf.Alignment = StringAlignment.Center;
         sf.LineAlignment = StringAlignment.Center;
         this.Text = string.Empty;
-        pe.Graphics.DrawString(text_tmp, Font, sb, pe.ClipRectangle, sf);
+        pe.Graphics.DrawString(text_tmp, Font, sb, this.ClientRectangle, sf);
         sb.Dispose();
         sf.Dispose();
     }
