@@ -18,6 +18,7 @@ public class DT_ProgressBar : Form {
     private Label[] labels = new Label[5];
     private string labelFont              = "Arial";
     private float labelSize               = 9;
+    private Font labelFontObject;
     private Color labelColorInactiv       = Color.Black;
     private Color labelColorActiv         = Color.White;
     private Color labelBackgroundColorInactiv = Color.LightGray;
@@ -83,9 +84,9 @@ public class DT_ProgressBar : Form {
 
     private void SetLabel(uint index, bool active) {
         if (index >= 0 && index <= 4) {
-            // A new 9-point Arial font replaces the 11.25-point font from the designer on every
+            // A shared 9-point Arial font replaces the 11.25-point font from the designer on every
             // call, so even dimmed labels use the smaller size.
-            DT_FormUtils.ThreadInvoke(labels[index], () => labels[index].Font = new Font(labelFont, labelSize));
+            DT_FormUtils.ThreadInvoke(labels[index], () => labels[index].Font = labelFontObject ?? (labelFontObject = new Font(labelFont, labelSize)));
             if (active) {
                 DT_FormUtils.ThreadInvoke(labels[index], () => labels[index].TextAlign = ContentAlignment.MiddleLeft);
                 DT_FormUtils.ThreadInvoke(labels[index], () => labels[index].ForeColor = labelColorActiv);
@@ -113,6 +114,9 @@ public class DT_ProgressBar : Form {
             components.Dispose();
         }
         base.Dispose(disposing);
+        if (disposing && labelFontObject != null) {
+            labelFontObject.Dispose();
+        }
     }
     #region Vom Windows Form-Designer generierter Code
 
