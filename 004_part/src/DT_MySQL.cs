@@ -137,22 +137,26 @@ public class DT_MySQL
         uint status = 0;
         try
         {
-            MySqlCommand cmd = connection.CreateCommand();
-            cmd.CommandText = query;
-            if (parameters != null)
-                cmd.Parameters.AddRange(parameters);
-            MySqlDataReader rdr = cmd.ExecuteReader();
-            while (rdr.Read())
+            using (MySqlCommand cmd = connection.CreateCommand())
             {
-                string row = "";
-                for (int i = 0; i < rdr.FieldCount; i++)
+                cmd.CommandText = query;
+                if (parameters != null)
+                    cmd.Parameters.AddRange(parameters);
+                using (MySqlDataReader rdr = cmd.ExecuteReader())
                 {
-                    // ToString and the callers' float.TryParse both use the current culture, so a
-                    // decimal column round-trips as long as the culture does not change between
-                    // them.
-                    row = row + rdr.GetValue(i).ToString() + ";";
+                    while (rdr.Read())
+                    {
+                        string row = "";
+                        for (int i = 0; i < rdr.FieldCount; i++)
+                        {
+                            // ToString and the callers' float.TryParse both use the current culture, so a
+                            // decimal column round-trips as long as the culture does not change between
+                            // them.
+                            row = row + rdr.GetValue(i).ToString() + ";";
+                        }
+                        buffer.Add(row);
+                    }
                 }
-                buffer.Add(row);
             }
         }
         catch (Exception ex)
