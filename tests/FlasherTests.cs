@@ -160,6 +160,11 @@ public class FlasherTests : IDisposable, IClassFixture<FlasherServers>
         Select("RO-SER-IO");
         Assert.Equal("RO-DO", Text("groupBox_submodule1"));
         Assert.Equal("No-FW.", Text("label_submodule1_fw_current"));
+        // a submodule left in its bootloader shows the bootloader's name, not the firmware's
+        DeLibNET.DapiSpecialCommand(Form1.module.MS_handle, 0xF0000004, 2, 0, 0);
+        Ui.Call(Form1.module, "listBox_modules_SelectedIndexChanged", Form1.module.listBox_modules, EventArgs.Empty);
+        Assert.True(Ui.Pump(() => Text("label_submodule2_fw_current").StartsWith("Bootldr") && Get<Button>("button_flash_module").Enabled, 30000), Log);
+        Assert.Equal("BL:RO_OxRx", Text("groupBox_submodule2"));
         Ui.Call(form, "button_flash_all_submodules_Click", form, EventArgs.Empty);
         Assert.True(Ui.Pump(() => Text("label_submodule0_fw_current") == "FW-Ver 1.07"
                                && Text("label_submodule2_fw_current") == "FW-Ver 1.02", 60000), Log);

@@ -404,10 +404,10 @@ public class DT_SUBMODULE_UTILITIES
         // Starts at defaults so early returns carry ScanOK false and null names.
         SubmoduleInfos modInfo = new SubmoduleInfos();
 
-        // A zero handle returns at once with ScanOK set true and all IDs zero.
+        // A zero handle returns at once with ScanOK false and all IDs zero.
         if (handle == 0)
         {
-            modInfo.ScanOK = true;
+            modInfo.ScanOK = false;
             return modInfo;
         }
 
@@ -459,7 +459,7 @@ public class DT_SUBMODULE_UTILITIES
                 st_cpu_id = (uint)(buf[7] - Convert.ToUInt32('0'));
                 modInfo.FirmwareCurrent = (float)((dev_nr * 1000) + (rev * 100) + (beta * 10) + st_cpu_id) / 100;
                 modInfo.Name = GetProductName(modInfo.FirmwareID);
-                modInfo.NameBootloader = GetProductName(modInfo.FirmwareID);
+                modInfo.NameBootloader = GetProductName(modInfo.BootloaderID);
                 modInfo.IsInBootloader = false;
                 modInfo.WithoutCPU = false;
                 // ScanOK is reset here and becomes true only through the check below.
