@@ -13,18 +13,22 @@ public class DT_MailUtils
     {
         try
         {	
-            SmtpClient client = new SmtpClient();
+            using (SmtpClient client = new SmtpClient())
+            {
             client.Port = 25;
             client.Host = "mx0.mail.example";
             client.Timeout = 10000;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
             client.UseDefaultCredentials = false;
             client.Credentials = new NetworkCredential("user@mail.example", "");
-            MailMessage mm = new MailMessage(MAIL_ADDR_SENDER, mail_to, mail_subject, mail_text);
+            using (MailMessage mm = new MailMessage(MAIL_ADDR_SENDER, mail_to, mail_subject, mail_text))
+            {
             mm.BodyEncoding = UTF8Encoding.UTF8;
             mm.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
 
             client.Send(mm);
+            }
+            }
         }
         catch (Exception)
         {
@@ -37,18 +41,22 @@ public class DT_MailUtils
     {
         try
         {
-            SmtpClient client = new SmtpClient();
+            using (SmtpClient client = new SmtpClient())
+            {
             client.Port = 25;
             client.Host = "smtp.hosting.example";
             client.Timeout = 10000;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
             client.UseDefaultCredentials = false;
             client.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
-            MailMessage mm = new MailMessage(MAIL_ADDR_SENDER_SOFTWARE, mail_to, mail_subject, mail_text);
+            using (MailMessage mm = new MailMessage(MAIL_ADDR_SENDER_SOFTWARE, mail_to, mail_subject, mail_text))
+            {
             mm.BodyEncoding = UTF8Encoding.UTF8;
             mm.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
 
             client.Send(mm);
+            }
+            }
         }
         catch (Exception)
         {
