@@ -188,7 +188,7 @@ public class DT_SUBMODULE_UTILITIES
 
         if (handle == 0)
         {
-            result.ScanOK = true;
+            result.ScanOK = false;
             return result;
         }
         
@@ -234,7 +234,7 @@ public class DT_SUBMODULE_UTILITIES
                     result.FirmwareCurrent = (float)vmaj0 * 10 + vmaj1 + (float)vmin0 / 10 + (float)vmin1 / 100;
 
                     result.Name = GetProductName(result.FirmwareID);
-                    result.NameBootloader = GetProductName(result.FirmwareID);
+                    result.NameBootloader = GetProductName(result.BootloaderID);
                     result.IsInBootloader = false;
                     result.WithoutCPU = false;
                     result.ScanOK = false;                                        
