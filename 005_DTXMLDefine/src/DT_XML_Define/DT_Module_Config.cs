@@ -22,7 +22,7 @@ public class DT_XML_Serial_config
 
         try
         {
-            DT_XML_Write_Read.WriteObjectToXml("mod_config_files\\interfaces\\dt_mod_cfg_serial_configuration.xml", page);
+            ret = DT_XML_Write_Read.WriteObjectToXml("mod_config_files\\interfaces\\dt_mod_cfg_serial_configuration.xml", page);
         }
         catch (Exception e)
         {
@@ -242,7 +242,7 @@ public class DT_XML_Ethernet_network
 
         try
         {
-            DT_XML_Write_Read.WriteObjectToXml("mod_config_files\\interfaces\\dt_mod_cfg_ethernet_network.xml", page);
+            ret = DT_XML_Write_Read.WriteObjectToXml("mod_config_files\\interfaces\\dt_mod_cfg_ethernet_network.xml", page);
         }
         catch (Exception e)
         {
@@ -579,9 +579,11 @@ public static class DT_XML_Write_Read
         try
         {
             XmlSerializer mySerializer = new XmlSerializer(t);
-            StreamReader myReader = new StreamReader(path);
-            o = Convert.ChangeType(mySerializer.Deserialize(myReader), t);
-            myReader.Close();
+            using (StreamReader myReader = new StreamReader(path))
+            {
+                o = Convert.ChangeType(mySerializer.Deserialize(myReader), t);
+                myReader.Close();
+            }
         }
         catch (Exception)
         {
@@ -717,6 +719,7 @@ namespace DT_XML_Define
         public string confirmYesEN;
         public string confirmNoEN;
         public string confirmTextEN;
+        [XmlIgnore]
         public Bitmap image;
         public int widthPercent;
     }
