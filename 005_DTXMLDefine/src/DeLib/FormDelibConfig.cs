@@ -131,6 +131,7 @@ namespace DeLib
             {
                 firmware_version = 0;
             }
+            DeLibNET.DapiCloseModule(dev_handle);
             if (firmware_version != 0.00)
             {
                 MessageBox.Show("Communication with module is OK.\n\n" +
