@@ -20,7 +20,7 @@ public class DT_XML_Ethernet_usermanagment
 
         try
         {
-            DT_XML_Write_Read.WriteObjectToXml("mod_config_files\\interfaces\\dt_mod_cfg_ethernet_usermanagment.xml", page);
+            retstate = DT_XML_Write_Read.WriteObjectToXml("mod_config_files\\interfaces\\dt_mod_cfg_ethernet_usermanagment.xml", page);
         }
         catch (Exception ex)
         {

@@ -159,7 +159,7 @@ public class DT_XML_Filename_Lookup
     }
 
     /// <summary>
-    /// Returns 0 on success and 1 when writing throws. The error text, including the stack trace,
+    /// Returns 0 on success and 1 when writing fails. The error text, including the stack trace,
     /// goes to a message box rather than to the caller. It always writes a newly built table, so
     /// the file reflects the table in the constructor, not any earlier file contents.
     /// </summary>
@@ -170,7 +170,7 @@ public class DT_XML_Filename_Lookup
         DT_XML_Filename_Lookup helper = new DT_XML_Filename_Lookup();
         try
         {
-            DT_XML_Write_Read.WriteObjectToXml(DT_XML_Filename_Lookup.XML_DEFINE_INTERFACES_FILENAME, helper.lookupManager);
+            retVal = DT_XML_Write_Read.WriteObjectToXml(DT_XML_Filename_Lookup.XML_DEFINE_INTERFACES_FILENAME, helper.lookupManager);
         }
         catch (Exception ex)
         {
