@@ -23,7 +23,7 @@ public partial class DT_ModuleDebug : Form
     {
         module_ID = xxmodule_ID;
 
-        // Log is static, so every instance of this form shares the most recently created log.
+        // The static log is the most recently created one; each form's reader writes to its own.
         log = own_log = new DT.Log(new DT_Log.Constructor()
         {
             formMain = this,
