@@ -15,19 +15,19 @@ public class DT_MailUtils
         {	
             using (SmtpClient client = new SmtpClient())
             {
-            client.Port = 25;
-            client.Host = "mx0.mail.example";
-            client.Timeout = 10000;
-            client.DeliveryMethod = SmtpDeliveryMethod.Network;
-            client.UseDefaultCredentials = false;
-            client.Credentials = new NetworkCredential("user@mail.example", "");
-            using (MailMessage mm = new MailMessage(MAIL_ADDR_SENDER, mail_to, mail_subject, mail_text))
-            {
-            mm.BodyEncoding = UTF8Encoding.UTF8;
-            mm.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
+                client.Port = 25;
+                client.Host = "mx0.mail.example";
+                client.Timeout = 10000;
+                client.DeliveryMethod = SmtpDeliveryMethod.Network;
+                client.UseDefaultCredentials = false;
+                client.Credentials = new NetworkCredential("user@mail.example", "");
+                using (MailMessage mm = new MailMessage(MAIL_ADDR_SENDER, mail_to, mail_subject, mail_text))
+                {
+                    mm.BodyEncoding = UTF8Encoding.UTF8;
+                    mm.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
 
-            client.Send(mm);
-            }
+                    client.Send(mm);
+                }
             }
         }
         catch (Exception)
@@ -43,19 +43,19 @@ public class DT_MailUtils
         {
             using (SmtpClient client = new SmtpClient())
             {
-            client.Port = 25;
-            client.Host = "smtp.hosting.example";
-            client.Timeout = 10000;
-            client.DeliveryMethod = SmtpDeliveryMethod.Network;
-            client.UseDefaultCredentials = false;
-            client.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
-            using (MailMessage mm = new MailMessage(MAIL_ADDR_SENDER_SOFTWARE, mail_to, mail_subject, mail_text))
-            {
-            mm.BodyEncoding = UTF8Encoding.UTF8;
-            mm.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
+                client.Port = 25;
+                client.Host = "smtp.hosting.example";
+                client.Timeout = 10000;
+                client.DeliveryMethod = SmtpDeliveryMethod.Network;
+                client.UseDefaultCredentials = false;
+                client.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
+                using (MailMessage mm = new MailMessage(MAIL_ADDR_SENDER_SOFTWARE, mail_to, mail_subject, mail_text))
+                {
+                    mm.BodyEncoding = UTF8Encoding.UTF8;
+                    mm.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
 
-            client.Send(mm);
-            }
+                    client.Send(mm);
+                }
             }
         }
         catch (Exception)
