@@ -232,7 +232,7 @@ public partial class FormMain : Form
                 if (DT_RegistryFunctions.dt_registry_write_word(FormMain.module.regkey, "Port" + FormMain.module.nr.ToString(), FormMain.cfg_registry.port) != 0)
                     error = true;
                 break;
-            case 2: // ser - retry changed
+            case 2: // usb - retry changed
                 if (DT_RegistryFunctions.dt_registry_write_word(FormMain.module.regkey, "Retry", FormMain.cfg_registry.retry) != 0)
                     error = true;
                 break;
