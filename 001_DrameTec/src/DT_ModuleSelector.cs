@@ -866,13 +866,13 @@ public partial class DT_ModuleSelector : Form
     {
         GUI_PanelDisable();
         ethernetModulesFound = 0;
-        AddModuleToModuleSelectorFoundByyDNS("RO-ETH-LC");
-        AddModuleToModuleSelectorFoundByyDNS("BS-ETH");
-        AddModuleToModuleSelectorFoundByyDNS("ETH-O8-R8");
-        AddModuleToModuleSelectorFoundByyDNS("ETH-O4-R4");
-        AddModuleToModuleSelectorFoundByyDNS("ETH-TTL-64");
-        AddModuleToModuleSelectorFoundByyDNS("DT001");
-        AddModuleToModuleSelectorFoundByyDNS("DT-BL");
+        AddModuleToModuleSelectorFoundByDNS("RO-ETH-LC");
+        AddModuleToModuleSelectorFoundByDNS("BS-ETH");
+        AddModuleToModuleSelectorFoundByDNS("ETH-O8-R8");
+        AddModuleToModuleSelectorFoundByDNS("ETH-O4-R4");
+        AddModuleToModuleSelectorFoundByDNS("ETH-TTL-64");
+        AddModuleToModuleSelectorFoundByDNS("DT001");
+        AddModuleToModuleSelectorFoundByDNS("DT-BL");
 
         String debug = ethernetModulesFound + " Ethernet modules found";
         // This label text reports how many hosts were identified above.
@@ -901,7 +901,7 @@ public partial class DT_ModuleSelector : Form
         return result;
     }
 
-    public void AddModuleToModuleSelectorFoundByyDNS(String hostname)
+    public void AddModuleToModuleSelectorFoundByDNS(String hostname)
     {
         DT_ETH.PingReturn result;
         Byte[] ipBytes;
