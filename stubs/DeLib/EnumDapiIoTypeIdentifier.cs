@@ -1,6 +1,6 @@
 // Stand-in for the vendor's DELIB driver (namespace DeLib): the I/O type numbers that
 // FormConfigIONamesUtils compares with ModuleIO.io_type, so they carry the same values as IO_TYPE
-// (002 FormMain.4.cs: TTL I/O is 10 and has no name here).
+// (002 FormMain.Data.cs: TTL I/O is 10 and has no name here).
 namespace DeLib
 {
     public enum EnumDapiIoTypeIdentifier
