@@ -19,9 +19,9 @@ public partial class DT_ModuleDebug : Form
 
 
 
-    public DT_ModuleDebug(uint xxmodule_ID)
+    public DT_ModuleDebug(uint moduleID)
     {
-        module_ID = xxmodule_ID;
+        module_ID = moduleID;
 
         // The static log is the most recently created one; each form's reader writes to its own.
         log = own_log = new DT.Log(new DT_Log.Constructor()

@@ -880,10 +880,10 @@ public partial class DT_ModuleSelector : Form
         GUI_PanelEnable();
     }
 
-    public String GetHostNameFormRegistry(UInt32 moduleID, UInt32 moduleNr)
+    public String GetHostNameFromRegistry(UInt32 moduleID, UInt32 moduleNr)
     {
         String result = "";
-        String pha;
+        String regkey;
         
         FormDelibConfig.Configuration config;
         
@@ -892,9 +892,9 @@ public partial class DT_ModuleSelector : Form
         config = new FormDelibConfig.Configuration();
        
         DeLibNETExtended.DapiInternCommand(12, "", "", rp1, (uint)rp1.Length, ref moduleID);
-        pha = DT_ConvertUtils.ConvertByteArrayToString(rp1, (uint)rp1.Length);
+        regkey = DT_ConvertUtils.ConvertByteArrayToString(rp1, (uint)rp1.Length);
 
-        if (DT_RegistryFunctions.dt_registry_read_string(pha, "Hostname" + moduleNr, ref config.hostname) == 0)
+        if (DT_RegistryFunctions.dt_registry_read_string(regkey, "Hostname" + moduleNr, ref config.hostname) == 0)
         {
             result = config.hostname;
         }
@@ -918,7 +918,7 @@ public partial class DT_ModuleSelector : Form
         UInt32 debug4;
         Byte[] rp1;
 
-        String pha;
+        String regkey;
 
         UInt32 iii;
         UInt32 emptySpot;
@@ -1039,7 +1039,7 @@ public partial class DT_ModuleSelector : Form
                         ethernetModulesFound++;
                         iii = 29;
                         DeLibNETExtended.DapiInternCommand(12, "", "", rp1, (uint)rp1.Length, ref iii);
-                        pha = DT_ConvertUtils.ConvertByteArrayToString(rp1, (uint)rp1.Length);
+                        regkey = DT_ConvertUtils.ConvertByteArrayToString(rp1, (uint)rp1.Length);
 
                         // 100 marks "not found". Any value of 16 or more means no slot among 0–15.
                         emptySpot = 100;
@@ -1049,7 +1049,7 @@ public partial class DT_ModuleSelector : Form
                         {
                             // A slot whose host name equals this one is remembered. If several
                             // match, the highest one is kept.
-                            if(DT_RegistryFunctions.dt_registry_read_string(pha, "Hostname" + i, ref config.hostname) == 0)
+                            if(DT_RegistryFunctions.dt_registry_read_string(regkey, "Hostname" + i, ref config.hostname) == 0)
                             {
                                 if(config.hostname == hostname)
                                 {
@@ -1080,7 +1080,7 @@ public partial class DT_ModuleSelector : Form
                             //es existiert => einfach wieder enablen
                             config.enabled = 0;
                             
-                            if(DT_RegistryFunctions.dt_registry_read_word(pha, "Enabled" + emptySpot, ref config.enabled) == 0)
+                            if(DT_RegistryFunctions.dt_registry_read_word(regkey, "Enabled" + emptySpot, ref config.enabled) == 0)
                             {
 
                             }
@@ -1088,7 +1088,7 @@ public partial class DT_ModuleSelector : Form
                             if(config.enabled != 1)
                             {
                                 config.enabled = 1;
-                                if(DT_RegistryFunctions.dt_registry_write_word(pha, "Enabled" + emptySpot, config.enabled) != 0)
+                                if(DT_RegistryFunctions.dt_registry_write_word(regkey, "Enabled" + emptySpot, config.enabled) != 0)
                                 {
 
                                 }
@@ -1106,22 +1106,22 @@ public partial class DT_ModuleSelector : Form
                                 config.port = 0;
                                 config.timeout = 0;
 
-                                if(DT_RegistryFunctions.dt_registry_write_string(pha, "Hostname" + emptySpot2, config.hostname) != 0)
+                                if(DT_RegistryFunctions.dt_registry_write_string(regkey, "Hostname" + emptySpot2, config.hostname) != 0)
                                 {
                                  
                                 }
 
-                                if (DT_RegistryFunctions.dt_registry_write_word(pha, "Enabled" + emptySpot2, config.enabled) != 0)
+                                if (DT_RegistryFunctions.dt_registry_write_word(regkey, "Enabled" + emptySpot2, config.enabled) != 0)
                                 {
 
                                 }
 
-                                if (DT_RegistryFunctions.dt_registry_write_word(pha, "Timeout" + emptySpot2, config.timeout) != 0)
+                                if (DT_RegistryFunctions.dt_registry_write_word(regkey, "Timeout" + emptySpot2, config.timeout) != 0)
                                 {
                                  
                                 }
 
-                                if (DT_RegistryFunctions.dt_registry_write_word(pha, "Port" + emptySpot2, config.port) != 0)
+                                if (DT_RegistryFunctions.dt_registry_write_word(regkey, "Port" + emptySpot2, config.port) != 0)
                                 {
                                  
                                 }
@@ -1219,7 +1219,7 @@ public partial class DT_ModuleSelector : Form
             }
             else
             {
-                moduleName = GetHostNameFormRegistry(moduleID, moduleNr);
+                moduleName = GetHostNameFromRegistry(moduleID, moduleNr);
             }
 
             bool foundInList = false;
