@@ -101,9 +101,12 @@ public class FlasherTests : IDisposable, IClassFixture<FlasherServers>
         Func<int> index = () => list.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith(name + " ("));
         // the list is filled by the selector's search thread; a selection made while it runs is not taken
         Assert.True(Ui.Pump(() => index() >= 0 && !DT_FormUtils.IsThreadActive(Ui.Get<System.Threading.Thread>(Form1.module, "thread"))), "module list: no " + name);
+        // a scan that ended before this selection must not count as its scan
+        Func<int> scansLogged = () => Log.Split('\n').Count(l => l.StartsWith("OpenModule with id"));
+        int before = scansLogged();
         list.SelectedIndex = index();
         if (scans)
-            Assert.True(Ui.Pump(() => Log.Contains("OpenModule with id") && Get<Button>("button_flash_module").Enabled, 30000), "scan of " + name + " did not end");
+            Assert.True(Ui.Pump(() => scansLogged() > before && Get<Button>("button_flash_module").Enabled, 30000), "scan of " + name + " did not end");
     }
 
     [Fact]
