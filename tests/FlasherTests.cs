@@ -1,6 +1,6 @@
 // FENLAVIA-Flasher (004): its jobs from the program's start on the DELIB stand-in, in a DELIB
 // folder of its own (programs/flash_files from 004_part/programs). Mail goes to the SMTP stand-in
-// and the download comes from a local HTTP server; the hosts file points the names the code uses
+// and the download comes from a local HTTPS server; the hosts file points the names the code uses
 // at this machine, and MariaDB holds the schema of 004_part/sql (.ci/run sets both up).
 extern alias flasher;
 using System;
@@ -193,14 +193,18 @@ public class FlasherTests : IDisposable, IClassFixture<FlasherServers>
         if (!File.Exists(zip))
             ZipFile.CreateFromDirectory(Path.Combine(FlasherServers.Repo, "004_part", "programs", "flash_files"), zip, CompressionLevel.Fastest, true);
         File.WriteAllText(Path.Combine(programs, "flash_files", "old.txt"), "old");
-        Process http = FlasherServers.Start("python3", "-m http.server 80 --bind 127.0.0.1", web);
+        string pem = Path.Combine(servers.Root, "web.pem");
+        FlasherServers.Start("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=www.vendor.example -keyout \"" + pem + "\" -out \"" + pem + "\"", web).WaitForExit();
+        Process http = FlasherServers.Start("python3", "-c \"import http.server as h, ssl; s = h.HTTPServer(('127.0.0.1', 443), h.SimpleHTTPRequestHandler); c = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER); c.load_cert_chain(r'" + pem + "'); s.socket = c.wrap_socket(s.socket, server_side=True); s.serve_forever()\"", web);
+        // the local server's own certificate stands in for the vendor's
+        System.Net.ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => cert.Subject == "CN=www.vendor.example";
         try
         {
             new System.Threading.Thread(form.download_and_extract_flash_files).Start();
             Assert.NotNull(Ui.WaitMessage("Download and extract Flashfiles succesfully!", 30000));
             Assert.True(Ui.Pump(() => Log.Contains("OpenModule with id: 0")), "no rescan after the download");
         }
-        finally { http.Kill(); }
+        finally { http.Kill(); System.Net.ServicePointManager.ServerCertificateValidationCallback = null; }
         Assert.True(File.Exists(Path.Combine(programs, "flash_files", "updates.cfg")));
         Assert.False(File.Exists(Path.Combine(programs, "flash_files", "old.txt")));
         string backup = Directory.GetDirectories(programs, "flash_files_*").Single();

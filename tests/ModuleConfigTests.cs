@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Xunit;
 using ConfigForm = moduleconfig::FormMain;
 
@@ -73,6 +74,31 @@ public class ModuleConfigTests : IDisposable
         Button save = All(page).OfType<Button>().First(b => b.Text == "Save settings" || b.Text == "Einstellungen speichern");
         Ui.Call(save, "OnClick", EventArgs.Empty);
         return Ui.WaitMessage(message);
+    }
+
+    /// <summary>The serial configuration page with the given changes, written to a file of its own.</summary>
+    string PageFile(Action<DT_XML_Define.Page> edit)
+    {
+        XmlSerializer xml = new XmlSerializer(typeof(DT_XML_Define.Page), new[] { typeof(DT_XML_Define.DirectoryProp), typeof(DT_XML_Define.RegisterProp) });
+        DT_XML_Define.Page page;
+        using (Stream r = File.OpenRead(Path.Combine("mod_config_files", "interfaces", "dt_mod_cfg_serial_configuration.xml")))
+            page = (DT_XML_Define.Page)xml.Deserialize(r);
+        edit(page);
+        using (Stream w = File.Create("test_page.xml"))
+            xml.Serialize(w, page);
+        return "test_page.xml";
+    }
+
+    static DT_XML_Define.TextBox IntegerBox(int id, uint section, uint pos, uint len, DT_XML_Define.NumericType type)
+    {
+        return new DT_XML_Define.TextBox { elementID = id, controlType = DT_XML_Define.ControlType.TEXTBOX, bitShift = true, maxLength = 10, maxNumeric = uint.MaxValue, numericType = type,
+            controlProp = new DT_XML_Define.ControlProp { sectionIndex = section, dataPos = pos, dataLength = len, paramType = DT_XML_Define.ParamType.INTEGER } };
+    }
+
+    static DT_XML_Define.SectionFunc Register(uint address, DT_XML_Define.RegisterLength length, uint len)
+    {
+        DT_XML_Define.Function f = new DT_XML_Define.Function { functionType = DT_XML_Define.FunctionType.REGISTER, objectProbs = new DT_XML_Define.RegisterProp { address = address, length = length } };
+        return new DT_XML_Define.SectionFunc { dataLength = len, hasMultipleData = len == 8, load = f, save = f };
     }
 
     static byte[] Dir(uint handle, uint dir, out uint len)
@@ -202,6 +228,62 @@ public class ModuleConfigTests : IDisposable
         byte[] name = Dir(h, 130, out len);
         Assert.Equal(64u, len);
         Assert.Equal(new byte[] { (byte)'a', (byte)'b', 0, 0 }, name.Take(4));
+    }
+
+    [Fact]
+    public void RegisterSectionsShowAndSaveTheRegisterValue()
+    {
+        Select(ETH_MODULE);
+        uint h = ConfigForm.module.MS_handle;
+        DeLib.DeLibNET.DapiWriteWord(h, 0x100, 0x1234);
+        DeLib.DeLibNET.DapiWriteLongLong(h, 0x110, 0x8877665544332211);
+        Tree.Nodes[0].Nodes[0].Nodes[0].Tag = PageFile(page =>
+        {
+            page.sectionFuncs.Add(Register(0x100, DT_XML_Define.RegisterLength.WORD, 2));
+            page.sectionFuncs.Add(Register(0x110, DT_XML_Define.RegisterLength.LONGLONG, 8));
+            page.rows.Add(new DT_XML_Define.Rows { controls = new List<DT_XML_Define.Controls> {
+                IntegerBox(100, 1, 0, 2, DT_XML_Define.NumericType.NONE), IntegerBox(101, 2, 0, 4, DT_XML_Define.NumericType.NONE) } });
+        });
+        Form custom = Open("Network settings");
+        Assert.Equal("4660", El<TextBox>(custom, 100).Text);          // 0x1234
+        Assert.Equal("1144201745", El<TextBox>(custom, 101).Text);    // the low half 0x44332211
+        El<TextBox>(custom, 100).Text = "4661";
+        El<TextBox>(custom, 101).Text = "1";
+        Assert.NotNull(Save(custom, "successful saved"));
+        Assert.Equal(4661u, DeLib.DeLibNET.DapiReadWord(h, 0x100));
+        Assert.Equal(0x8877665500000001ul, DeLib.DeLibNET.DapiReadLongLong(h, 0x110));
+    }
+
+    [Fact]
+    public void SelectBoxRulesFillTheTargetAndHexFieldsTakeDigits()
+    {
+        Select(ETH_MODULE);
+        Tree.Nodes[0].Nodes[0].Nodes[0].Tag = PageFile(page =>
+        {
+            DT_XML_Define.SelectBox baud = (DT_XML_Define.SelectBox)page.rows.SelectMany(r => r.controls).First(c => c.elementID == 3);
+            baud.canEditElements = true;
+            baud.targetElementID = 100;
+            baud.rules = new List<DT_XML_Define.Rule> { new DT_XML_Define.Rule { index = 3, displayIndex = 1 } };
+            DT_XML_Define.SelectBox target = new DT_XML_Define.SelectBox { elementID = 100, controlType = DT_XML_Define.ControlType.SELECTBOX,
+                controlProp = new DT_XML_Define.ControlProp { dataPos = 7, dataLength = 1 }, rules = new List<DT_XML_Define.Rule>(),
+                displayOptions = new List<DT_XML_Define.DisplayOptions> {
+                    new DT_XML_Define.DisplayOptions { displayItems = new List<string> { "a", "b" }, listValues = new List<uint> { 0, 1 } },
+                    new DT_XML_Define.DisplayOptions { displayItems = new List<string> { "c", "d" }, listValues = new List<uint> { 0, 1 } } } };
+            DT_XML_Define.TextBox hexBox = IntegerBox(101, 0, 2, 1, DT_XML_Define.NumericType.HEX);
+            hexBox.maxNumeric = 255;
+            page.rows.Add(new DT_XML_Define.Rows { controls = new List<DT_XML_Define.Controls> { target, hexBox } });
+        });
+        Form custom = Open("Network settings");
+        ComboBox targetBox = El<ComboBox>(custom, 100);
+        El<ComboBox>(custom, 3).SelectedIndex = 3;
+        Assert.Equal(new object[] { "c", "d" }, targetBox.Items.Cast<object>());
+        El<ComboBox>(custom, 3).SelectedIndex = 0;
+        Assert.Empty(targetBox.Items);
+
+        TextBox hex = El<TextBox>(custom, 101);
+        hex.Text = "1A";
+        Ui.Call(hex, "OnKeyPress", new KeyPressEventArgs('0'));    // 0x1A0 is above the maximum 0xFF
+        Assert.Equal("FF", hex.Text, true);
     }
 
     [Fact]

@@ -532,6 +532,8 @@ public class DT_FormUtils
         public void Start()
         {
             labelWorkingThread = new System.Threading.Thread(Working);
+            // a background thread, so a label whose form closes before Stop does not keep the process running
+            labelWorkingThread.IsBackground = true;
             // The flag is reset before the thread starts, so a Stop from an earlier run does not
             // end the new one at once.
             flagLabelWorkingThreadStop = false;

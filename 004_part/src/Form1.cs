@@ -21,7 +21,7 @@ public partial class Form1 : Form
     public const float VERSION_NR = 2.13f;
     public const string PROGRAM_NAME = "FENLAVIA-Flasher";
     public const float VERSION_DELIB_MIN = 2.33f;
-    public const string FLASHER_FILE_URL = "http://www.vendor.example/zip/flash_files.zip";
+    public const string FLASHER_FILE_URL = "https://www.vendor.example/zip/flash_files.zip";
     public const string FLASHER_FILE_NAME = "flash_files.zip";
     public const string EVNOLIO_DOWNLOAD_DIR = "download";
     public const string EVNOLIO_PROGRAM_DIR = "programs";

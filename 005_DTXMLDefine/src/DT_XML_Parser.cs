@@ -244,28 +244,28 @@ public class DT_XML_Parser
                                 break;
                             case DT_XML_Define.RegisterLength.WORD:
                                 value = DeLibNET.DapiReadWord(handle, registerProp.address);
-                                sectionFunc.data[0] = (byte)((value >> 8) & 0xFF);
-                                sectionFunc.data[1] = (byte)((value >> 0) & 0xFF);
+                                sectionFunc.data[0] = (byte)((value >> 0) & 0xFF);
+                                sectionFunc.data[1] = (byte)((value >> 8) & 0xFF);
 
                                 break;
                             case DT_XML_Define.RegisterLength.LONG:
                                 value = DeLibNET.DapiReadLong(handle, registerProp.address);
-                                sectionFunc.data[0] = (byte)((value >> 24) & 0xFF);
-                                sectionFunc.data[1] = (byte)((value >> 16) & 0xFF);
-                                sectionFunc.data[2] = (byte)((value >> 8) & 0xFF);
-                                sectionFunc.data[3] = (byte)((value >> 0) & 0xFF);
+                                sectionFunc.data[0] = (byte)((value >> 0) & 0xFF);
+                                sectionFunc.data[1] = (byte)((value >> 8) & 0xFF);
+                                sectionFunc.data[2] = (byte)((value >> 16) & 0xFF);
+                                sectionFunc.data[3] = (byte)((value >> 24) & 0xFF);
 
                                 break;
                             case DT_XML_Define.RegisterLength.LONGLONG:
                                 value = DeLibNET.DapiReadLongLong(handle, registerProp.address);
-                                sectionFunc.data[0] = (byte)((value >> 56) & 0xFF);
-                                sectionFunc.data[1] = (byte)((value >> 48) & 0xFF);
-                                sectionFunc.data[2] = (byte)((value >> 40) & 0xFF);
-                                sectionFunc.data[3] = (byte)((value >> 32) & 0xFF);
-                                sectionFunc.data[4] = (byte)((value >> 24) & 0xFF);
-                                sectionFunc.data[5] = (byte)((value >> 16) & 0xFF);
-                                sectionFunc.data[6] = (byte)((value >> 8) & 0xFF);
-                                sectionFunc.data[7] = (byte)((value >> 0) & 0xFF);
+                                sectionFunc.data[0] = (byte)((value >> 0) & 0xFF);
+                                sectionFunc.data[1] = (byte)((value >> 8) & 0xFF);
+                                sectionFunc.data[2] = (byte)((value >> 16) & 0xFF);
+                                sectionFunc.data[3] = (byte)((value >> 24) & 0xFF);
+                                sectionFunc.data[4] = (byte)((value >> 32) & 0xFF);
+                                sectionFunc.data[5] = (byte)((value >> 40) & 0xFF);
+                                sectionFunc.data[6] = (byte)((value >> 48) & 0xFF);
+                                sectionFunc.data[7] = (byte)((value >> 56) & 0xFF);
 
                                 break;
 
@@ -425,7 +425,7 @@ public class DT_XML_Parser
                             case DT_XML_Define.FunctionType.REGISTER:
                                 DT_XML_Define.RegisterProp registerProp = ((DT_XML_Define.RegisterProp)sectionFunc.save.objectProbs);
 
-                                int registerProb = 0;
+                                long registerProb = 0;
 
                                 switch (registerProp.length)
                                 {
@@ -452,12 +452,12 @@ public class DT_XML_Parser
                                         registerProb = sectionFunc.data[0];
                                         registerProb |= (sectionFunc.data[1] << 8);
                                         registerProb |= (sectionFunc.data[2] << 16);
-                                        registerProb |= (sectionFunc.data[3] << 24);
-                                        registerProb |= (sectionFunc.data[4]);
-                                        registerProb |= (sectionFunc.data[5] << 8);
-                                        registerProb |= (sectionFunc.data[6] << 16);
-                                        registerProb |= (sectionFunc.data[7] << 24);
-                                        DeLibNET.DapiWriteLongLong(handle, registerProp.address, (UInt32)registerProb);
+                                        registerProb |= ((long)sectionFunc.data[3] << 24);
+                                        registerProb |= ((long)sectionFunc.data[4] << 32);
+                                        registerProb |= ((long)sectionFunc.data[5] << 40);
+                                        registerProb |= ((long)sectionFunc.data[6] << 48);
+                                        registerProb |= ((long)sectionFunc.data[7] << 56);
+                                        DeLibNET.DapiWriteLongLong(handle, registerProp.address, (UInt64)registerProb);
 
                                         break;
                                 }
@@ -859,7 +859,7 @@ public class DT_XML_Parser
                                     {
                                         textBox.SelectedText = "";
                                     }
-                                    if (Convert.ToInt32(textBox.Text + e.KeyChar) > control.maxNumeric)
+                                    if (Convert.ToUInt64(textBox.Text + e.KeyChar) > control.maxNumeric)
                                     {
                                         textBox.Text = control.maxNumeric.ToString();
                                         textBox.Select(textBox.Text.Length, 0);
@@ -887,9 +887,24 @@ public class DT_XML_Parser
                             {
                                 textBox.SelectedText = "";
                             }
-                            if (Convert.ToInt32(textBox.Text + e.KeyChar) > control.maxNumeric)
+                            // the field shows its value in the base of its numeric type
+                            int numericBase = control.numericType == DT_XML_Define.NumericType.HEX ? 16 : control.numericType == DT_XML_Define.NumericType.BIN ? 2 : 10;
+                            UInt64 typedValue = 0;
+                            try
                             {
-                                textBox.Text = control.maxNumeric.ToString();
+                                typedValue = Convert.ToUInt64(textBox.Text + e.KeyChar, numericBase);
+                            }
+                            catch (OverflowException)
+                            {
+                                typedValue = UInt64.MaxValue;
+                            }
+                            catch (FormatException)
+                            {
+                                // not a digit of the base (e.g. 2 in a binary field): the save marks it invalid
+                            }
+                            if (typedValue > control.maxNumeric)
+                            {
+                                textBox.Text = Convert.ToString(control.maxNumeric, numericBase).ToUpper();
                                 textBox.Select(textBox.Text.Length, 0);
                             }
                         }
@@ -944,7 +959,7 @@ public class DT_XML_Parser
                                 {
                                     textBox.SelectedText = "";
                                 }
-                                if (Convert.ToInt32(textBox.Text + e.KeyChar) > 65535)
+                                if (Convert.ToUInt64(textBox.Text + e.KeyChar) > 65535)
                                 {
                                     textBox.Text = "65535";
                                     textBox.Select(textBox.Text.Length, 0);
@@ -1359,6 +1374,8 @@ public class DT_XML_Parser
 
         comboBoxEventList.Add((s, e) =>
         {
+            // a target box that a rule has left without entries has no value to take
+            if (comboBox.SelectedIndex == -1) return;
             data[0] = (byte)control.displayOptions[0].listValues[comboBox.SelectedIndex];
 
             if (page.sectionFuncs[(int)control.controlProp.sectionIndex].hasMultipleData)
@@ -1373,7 +1390,7 @@ public class DT_XML_Parser
             if (control.canEditElements)
             {
                 var controls = DT_FormUtils.GetAllControls(form);
-                var comboBoxComponent = (System.Windows.Forms.ComboBox)controls.Find(ctrl => ((DT_XML_Define.Controls)ctrl.Tag).elementID == control.targetElementID);
+                var comboBoxComponent = (System.Windows.Forms.ComboBox)controls.Find(ctrl => ctrl.Tag is DT_XML_Define.Controls && ((DT_XML_Define.Controls)ctrl.Tag).elementID == control.targetElementID);
 
                 if (comboBoxComponent != null)
                 {
@@ -1383,10 +1400,7 @@ public class DT_XML_Parser
                     {
                         if (comboBox.SelectedIndex == rule.index)
                         {
-                            foreach (DT_XML_Define.DisplayOptions displayOption in ((DT_XML_Define.SelectBox)comboBoxComponent.Tag).displayOptions)
-                            {
-                                comboBoxComponent.Items.Add(displayOption.displayItems);
-                            }
+                            comboBoxComponent.Items.AddRange(((DT_XML_Define.SelectBox)comboBoxComponent.Tag).displayOptions[rule.displayIndex].displayItems.ToArray());
                         }
                     }
                 }
